@@ -43,6 +43,43 @@ namespace HR_4P_Programmer
             Error
         }
 
+        // Indexes of cboIRProtocol: the unit's IR protocols without code 2.
+        private enum IRProtocol
+        {
+            NEC,
+            Philips,
+            JVC,
+            Panasonic,
+            Sony,
+            ExtendedNEC,
+            Samsung
+        }
+        // Indexes of cboModeConfig ("Text", "Hex").
+        private enum CYVEDORMode
+        {
+            Program,
+            Run
+        }
+        // Indexes of cboBaudConfig.
+        private enum BaudRate
+        {
+            BaudRate600,
+            BaudRate1200,
+            BaudRate2400,
+            BaudRate4800,
+            BaudRate9600,
+            BaudRate19200,
+            BaudRate38400,
+            BaudRate57600
+        }
+        // Indexes of cboParityConfig ("None", "Odd", "Even").
+        private enum ParityType
+        {
+            Off,
+            Odd,
+            Even
+        }
+
         public delegate void UpdateSerialData(string RxString);
 
         /// <summary>

@@ -8,6 +8,84 @@ namespace HR_4P_Programmer
 {
     public partial class frmMain : Form
     {
+        public frmMain()
+        {
+            InitializeComponent();
+            for (int i = 0; i < USERSTR_COUNT; i++)
+                StartupList[i] = "String " + (i + 1).ToString();
+            for (int i = 0; i < IRMEMLOCATIONS; i++)
+                IRList[i] = "Location " + (i + 1).ToString();
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            com.ReceivedSerialData += new ReceivedDataHandler(com_ReceivedSerialData);
+
+            com.SetPort(cboPort);
+            com.SetBaudRate(cboBaud);
+            com.SetParity(cboParity);
+            com.SetStopBits(cboStopBits);
+            com.SetDataBits(cboDataBits);
+            cboBaud.SelectedIndex = cboBaud.FindStringExact("9600");
+            cboParity.SelectedIndex = cboParity.FindStringExact("None");
+            cboStopBits.SelectedIndex = cboStopBits.FindStringExact("1");
+            cboDataBits.SelectedIndex = cboDataBits.FindStringExact("8");
+
+            // The last port picked is kept in a .CFG file in the user's profile.
+            CYVEDORConfigSettings = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "HR-4P Programmer.CFG");
+            InitFlag = true;
+            try
+            {
+                if (System.IO.File.Exists(CYVEDORConfigSettings))
+                {
+                    using (System.IO.StreamReader inputFile = new System.IO.StreamReader(CYVEDORConfigSettings))
+                    {
+                        int index = cboPort.FindStringExact(inputFile.ReadLine());
+                        if (index >= 0)
+                            cboPort.SelectedIndex = index;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Error reading file", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            InitFlag = false;
+
+            NewToolStripMenuItem_Click(sender, e);
+            // The IR memory sizes of firmware 2.2 and later, until a connected unit tells its own.
+            IRTRANSITIONS = 40;
+            IRLRNDTASIZE = IRTRANSITIONS * 4;
+            IRLRNTOTALSIZE = IRLRNDTASIZE + 8 + 1;
+
+            // The unit's factory settings until a unit or a file tells others.
+            cboBaudConfig.SelectedIndex = (int)BaudRate.BaudRate9600;
+            cboParityConfig.SelectedIndex = (int)ParityType.Off;
+            cboModeConfig.SelectedIndex = (int)CYVEDORMode.Program;
+            cboIRProtocol.SelectedIndex = (int)IRProtocol.NEC;
+            cboIRProtocolConfig.SelectedIndex = 0;
+            cboIRModeConfig.SelectedIndex = 0;
+            cboIRMode.SelectedIndex = 0;
+            cboIRMemModeConfig.SelectedIndex = 0;
+            cboIRModeSend.SelectedIndex = 0;
+            cboIRMemoryLocation.SelectedIndex = 0;
+            cboIRStore.SelectedIndex = 0;
+            cboIRRecall.SelectedIndex = 0;
+            cboFunctionConfig.SelectedIndex = 0;
+            cboStringConfig.SelectedIndex = 0;
+            CurrentTab = "Communications";
+            btnState = new bool[5];                 // indexed by the output buttons' captions 1-4
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Called on the port's thread: the reply is handed to the form's thread.
+        /// </summary>
+        private void com_ReceivedSerialData()
+        {
+            this.Invoke(new UpdateSerialData(DisplaySerialData), new object[] { com.RxData });
+        }
+
         #region Source Code
 
         #region Communications
@@ -952,6 +1030,7 @@ namespace HR_4P_Programmer
                         statusStripConnection.BackColor = Control.DefaultBackColor;
                         statusStripMessageArea.Text = "";
                         HideOneMoment();
+                        GetCurrentRTS();
                         break;
                     default:
                         ConnectedOkFlag = true;
@@ -998,6 +1077,83 @@ namespace HR_4P_Programmer
                 else
                     MessageBox.Show("Busy", "Communications Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+        /// <summary>
+        /// Sends a command line; its reply is read as ReadType. Replies that DisplaySerialData
+        /// parses as hex are read in Hex mode, the others as text.
+        /// </summary>
+        private void SendCommand(string Command, DataReadType ReadType)
+        {
+            rdType = ReadType;
+            // A reply sets the flag again; timer_Tick drops a unit that stays silent.
+            ConnectedOkFlag = false;
+            SendSerialData(Command, DataType.Text);
+            switch (ReadType)
+            {
+                case DataReadType.IO_Info:
+                case DataReadType.IR:
+                case DataReadType.IS:
+                case DataReadType.InputStatus:
+                case DataReadType.Download:
+                case DataReadType.Upload:
+                case DataReadType.Program:
+                case DataReadType.RecallIR:
+                case DataReadType.StoreIR:
+                case DataReadType.LearnIR:
+                case DataReadType.CmdFrm:
+                case DataReadType.Firmware:
+                    com.CurrentTransmissionType = COMPort.TransmissionType.Hex;
+                    break;
+            }
+        }
+
+        private void ResetFlags()
+        {
+            BusyFlag = false;
+            BusyCount = 0;
+            rdType = DataReadType.None;
+            Global_Var.RxDataDelay = false;
+        }
+
+        private void ShowOneMoment()
+        {
+            frmMsg.MessageText = "One Moment Please ...";
+            frmMsg.Show();
+        }
+
+        private void HideOneMoment()
+        {
+            frmMsg.Hide();
+        }
+
+        private bool ConnectionReady()
+        {
+            if (SerialConnect)
+                return true;
+            statusStrip.BackColor = Color.Red;
+            statusStripMessageArea.Text = "Unit Not Connected";
+            return false;
+        }
+
+        private void ConnectionOn()
+        {
+            SerialConnect = true;
+            btnConnection.Text = "Disconnect";
+            statusStripConnection.BackColor = Color.LightGreen;
+            statusStripConnection.Text = "Connected 0:00:00";
+            statusStripConnectionType.Text = com.PortName + " " + com.BaudRate + "," + com.Parity + "," + com.DataBits + "," + com.StopBits;
+            Day = Hour = Minute = Second = 0;
+            ConnectionTimer = 0;
+            // The probe: any answer proves the unit is there, then its firmware is read.
+            SendCommand("", DataReadType.Connect);
+        }
+
+        private void ConnectionOff()
+        {
+            SerialConnect = false;
+            btnConnection.Text = "Connect";
+            statusStripConnection.Text = "Disconnected";
+            statusStripConnectionType.Text = "";
         }
         #endregion
 
