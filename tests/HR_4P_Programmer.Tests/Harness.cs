@@ -104,6 +104,11 @@ namespace HR_4P_Programmer.Tests
             Assert.True(Ui.WaitUntil(() => Log.Contains("stand-in"), 10000), "the unit stand-in did not start");
         }
 
+        public int Id
+        {
+            get { return process.Id; }
+        }
+
         public string Log
         {
             get { lock (log) return string.Join("\n", log); }
