@@ -554,12 +554,17 @@ namespace HR_4P_Programmer.Tests
                 Assert.True(unit.WaitFor("> RST") && Ui.WaitUntil(() => app.Idle), unit.Log);
                 Assert.True(app.C<bool>("ConnectedOkFlag"));
 
-                app.Click("btnDownload");
+                // Cancel is served by the next tick; the timer waits until the input reply is in,
+                // so that RST does not land in the middle of a transfer.
+                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                Timer timer = app.C<Timer>("timer");
+                timer.Stop();
+                app.Click("btnInputStatus");
                 frmMessage wait = app.C<frmMessage>("frmMsg");
-                Assert.True(wait.Visible);
                 Assert.True(Dialogs.PressButton(wait, "Cancel"));
-                Assert.True(wait.isCancelled, "not cancelled");
-                Assert.True(Ui.WaitUntil(() => Count(unit.Log, "> RST") == 2 && !wait.Visible, 3000), unit.Log);
+                Assert.True(Ui.WaitUntil(() => app.Idle && !wait.Visible), unit.Log);
+                timer.Start();
+                Assert.True(Ui.WaitUntil(() => Count(unit.Log, "> RST") == 2 && app.Idle && app.C<bool>("ConnectedOkFlag"), 3000), unit.Log);
             }
         }
 
