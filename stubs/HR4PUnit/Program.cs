@@ -84,6 +84,8 @@ namespace HR4PUnit
             string unitSide = Path.Combine(Path.GetTempPath(), "hr4p-unit-" + Process.GetCurrentProcess().Id);
             Process socat = Process.Start(new ProcessStartInfo("socat",
                 "pty,link=" + unitSide + ",raw,echo=0 pty,link=" + link + ",raw,echo=0") { UseShellExecute = false });
+            // Ctrl-C ends the stand-in together with its pty pair.
+            Console.CancelKeyPress += (s, e) => { if (!socat.HasExited) socat.Kill(); };
             try
             {
                 for (int n = 0; n < 100 && !(File.Exists(unitSide) && File.Exists(link)); n++)
@@ -241,6 +243,12 @@ namespace HR4PUnit
         {
             // re: the slot's length N and its N bytes; IRR: the record after its length byte y,
             // that is the 8 name bytes, the data length x and the x data bytes.
+            if (address + 10 > memory.Length)
+            {
+                Print(command + ": no memory at 0x" + address.ToString("X4"));
+                Send("Err\r\n");
+                return;
+            }
             int start = command == "re" ? address : address + 1;
             int count = command == "re" ? 1 + memory[address] : 9 + memory[address + 9];
             byte[] data = new byte[count];
@@ -254,6 +262,11 @@ namespace HR4PUnit
             int address = Address();
             // WE stores the N bytes; we and IRW store the whole record from its length byte on.
             byte[] data = frame.Skip(frameCommand == "WE" ? 3 : 2).ToArray();
+            if (address + data.Length > memory.Length)
+            {
+                Print(frameCommand + ": no memory at 0x" + address.ToString("X4"));
+                return;
+            }
             Array.Copy(data, 0, memory, address, data.Length);
             Print(frameCommand + ": " + data.Length + " bytes at 0x" + address.ToString("X4") + ": " + Hex(data));
         }

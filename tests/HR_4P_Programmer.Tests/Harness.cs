@@ -128,7 +128,10 @@ namespace HR_4P_Programmer.Tests
         {
             process.StandardInput.Close();
             if (!process.WaitForExit(5000))
+            {
                 process.Kill();
+                Process.Start("pkill", "-f \"link=" + Link + "\"").WaitForExit();
+            }
             Ui.WaitUntil(() => !File.Exists(Link), 2000);
         }
     }
