@@ -196,6 +196,13 @@ namespace HR_4P_Programmer.Tests
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == caption);
         }
 
+        /// <summary>Opens a tab that reads from the unit and waits until the read is shown.</summary>
+        public void OpenTab(string caption, string status)
+        {
+            Tab(caption);
+            Assert.True(WaitStatus(status) && Ui.WaitUntil(() => Idle), Status);
+        }
+
         public void Dispose()
         {
             // A reply still being read is handed to the form before it goes.

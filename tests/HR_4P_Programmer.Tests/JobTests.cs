@@ -86,12 +86,6 @@ namespace HR_4P_Programmer.Tests
             return app.C<ComboBox>(combo).Items.Cast<object>().Select(i => i.ToString()).OrderBy(i => i).ToArray();
         }
 
-        static void OpenTab(App app, string caption, string status)
-        {
-            app.Tab(caption);
-            Assert.True(app.WaitStatus(status) && Ui.WaitUntil(() => app.Idle), app.Status);
-        }
-
         static void AddSerial(App app, string text)
         {
             app.C<ComboBox>("cboStringConfig").SelectedIndex = 0;
@@ -101,7 +95,7 @@ namespace HR_4P_Programmer.Tests
 
         static void Learn(App app, Unit unit)
         {
-            OpenTab(app, "IR", "IR Downloading Completed");
+            app.OpenTab("IR", "IR Downloading Completed");
             app.Click("btnIRLearnSend");
             Assert.True(app.WaitStatus("Press Button on IR Remote Control"), app.Status);
             unit.Say("ir 0100 0200 0300 0400");
@@ -123,7 +117,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 app.Menu("mnuItemRefresh");
                 Assert.True(Ui.WaitUntil(() => Count(unit.Log, "> RDIO") == 3 && app.Idle));
                 app.Click("btnIODownload");
@@ -144,7 +138,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 app.Click("btnOutput3");
                 Assert.True(unit.WaitFor("output 3 ON"), unit.Log);
                 Assert.Equal(LedOn1, Led(app, "picBoxOutput3"));
@@ -161,7 +155,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 unit.Say("input 1 1");
                 Assert.True(unit.WaitFor("input 1 high"));
                 app.Click("btnInputStatus");
@@ -178,7 +172,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 app.C<RadioButton>("radBtnInPower2").PerformClick();
                 Assert.True(unit.WaitFor("line 2 mode 2"), unit.Log);
                 Assert.True(Ui.WaitUntil(() => Count(unit.Log, "> RDIO") == 3 && app.Idle), unit.Log);
@@ -194,7 +188,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 app.C<TextBox>("txtUnitAddress").Text = "05";
                 app.C<RadioButton>("radBtnFlowControl").Checked = true;
                 app.C<RadioButton>("radBtnInPower1").Checked = true;
@@ -213,7 +207,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 Assert.True(unit.Log.IndexOf("> RTS?") > unit.Log.IndexOf("> RDIO"));
                 app.Click("btnRTS");
                 Assert.True(unit.WaitFor("RTS ON") && Ui.WaitUntil(() => app.Idle), unit.Log);
@@ -233,7 +227,7 @@ namespace HR_4P_Programmer.Tests
             {
                 app.Connect(unit);
                 Assert.False(app.C<CheckBox>("chkBoxIREnabled").Checked);
-                OpenTab(app, "IR", "IR Downloading Completed");
+                app.OpenTab("IR", "IR Downloading Completed");
                 Assert.True(app.C<CheckBox>("chkBoxIREnabled").Checked);
                 Assert.True(app.C<RadioButton>("radBtnIRInput").Checked);
                 Assert.Equal("Learn", app.C<Button>("btnIRLearnSend").Text);
@@ -248,7 +242,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "IR", "IR Downloading Completed");
+                app.OpenTab("IR", "IR Downloading Completed");
                 app.C<ComboBox>("cboIRProtocol").SelectedIndex = 4;
                 app.C<RadioButton>("radBtnIROutput").PerformClick();
                 Assert.True(app.WaitStatus("IR Uploading Completed", 8000), app.Status + "\n" + unit.Log);
@@ -278,7 +272,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                OpenTab(app, "IR", "IR Downloading Completed");
+                app.OpenTab("IR", "IR Downloading Completed");
                 app.C<RadioButton>("radBtnIROutput").PerformClick();
                 Assert.True(app.WaitStatus("IR Uploading Completed", 8000), app.Status);
                 app.C<ComboBox>("cboIRRecall").SelectedIndex = 32;
@@ -556,7 +550,7 @@ namespace HR_4P_Programmer.Tests
 
                 // Cancel is served by the next tick; the timer waits until the input reply is in,
                 // so that RST does not land in the middle of a transfer.
-                OpenTab(app, "I/O Control", "I/O Downloading Completed");
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 Timer timer = app.C<Timer>("timer");
                 timer.Stop();
                 app.Click("btnInputStatus");

@@ -68,8 +68,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                app.Tab("I/O Control");
-                Assert.True(app.WaitStatus("I/O Downloading Completed") && Ui.WaitUntil(() => app.Idle));
+                app.OpenTab("I/O Control", "I/O Downloading Completed");
                 app.C<RadioButton>("radBtnOut1").PerformClick();
                 Assert.True(app.WaitStatus("I/O Uploading Completed", 8000), app.Status + "\n" + unit.Log);
                 Assert.Contains("WE: 2 bytes at 0x0003: 10 F7", unit.Log);
@@ -84,8 +83,7 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
-                app.Tab("IR");
-                Assert.True(app.WaitStatus("IR Downloading Completed") && Ui.WaitUntil(() => app.Idle));
+                app.OpenTab("IR", "IR Downloading Completed");
                 app.Click("btnIRLearnSend");
                 Assert.True(app.WaitStatus("Timed Out", 5000), app.Status + "\n" + unit.Log);
                 app.Click("btnIRLearnSend");
