@@ -302,6 +302,9 @@ namespace HR_4P_Programmer
                 Application.DoEvents();
                 Thread.Sleep(12);                                           //  delay 12ms for end of data stream
             }
+            // The port may have been closed while this reception waited; nothing is left to read.
+            if (comPort.IsOpen == false)
+                return;
 
             switch (CurrentTransmissionType)
             {

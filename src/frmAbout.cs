@@ -173,8 +173,9 @@ namespace HR_4P_Programmer
             // Draws the red separator onto panelAbout, 3 pixels down in its 17-pixel height. The
             // panel clips the line to its 436-pixel width.
             Graphics g = panelAbout.CreateGraphics();
-            Pen myPen = new Pen(Color.Red, 1);
+            Pen myPen = Pens.Red;
             g.DrawLine(myPen, 1, 3, 444, 3);
+            g.Dispose();
 
         }
 

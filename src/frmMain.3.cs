@@ -404,10 +404,9 @@ namespace HR_4P_Programmer
                                 if (cboModeConfig.Text == "Text")
                                 {
                                     // Only the first "<CR>" counts, and everything after it is
-                                    // dropped. A "<CR>" at position 0 is not replaced, because the
-                                    // test is > 0 rather than >= 0.
+                                    // dropped.
                                     indexColor = str2.IndexOf("<CR>");
-                                    if (indexColor > 0)
+                                    if (indexColor >= 0)
                                     {
                                         str3 = str2.Substring(0, indexColor) + char.ConvertFromUtf32(13); //Replace <CR> with Carriage Return  
                                     }
@@ -485,10 +484,10 @@ namespace HR_4P_Programmer
                                 str3 = str2.Substring(0, indexColor);
                                 // A protocol field of "-1" is the text produced when no protocol
                                 // was selected (SelectedIndex -1 in ConfigAdd_Click). It encodes
-                                // as length byte 09 followed by "0000".
+                                // in the short layout with all three bytes zero, length 03.
                                 if (str3 == "-1")
                                 { //Remove
-                                    HexToPass = HexToPass + 9.ToString("X2") + "0000";
+                                    HexToPass = HexToPass + 3.ToString("X2") + "000000";
                                 }
                                 else
                                 {

@@ -524,7 +524,7 @@ namespace HR_4P_Programmer
 					Input = Input.Substring(4);
 					int value = (int)Convert.ToUInt32(tmpstr, 16);
 					if (HighAdd.Text == "")
-						HighAdd.Text = "0.0";
+						HighAdd.Text = "0";
 					int highadvalue = (int)Convert.ToUInt32(HighAdd.Text.Replace(" ", ""), USERSTR_COUNT);
 					// A first word at or above the HighAdd value has that value added to it.
 					// Smaller words pass through unchanged.
@@ -538,7 +538,7 @@ namespace HR_4P_Programmer
 					Input = Input.Substring(4);
 					value = (int)Convert.ToUInt32(tmpstr, 16);
 					if (LowMinus.Text == "")
-						LowMinus.Text = "0.0";
+						LowMinus.Text = "0";
 					int lowminvalue = (int)Convert.ToUInt32(LowMinus.Text.Replace(" ", ""), USERSTR_COUNT);
 					// A second word of zero is left at zero. Any other value has LowMinus taken
 					// off.

@@ -17,6 +17,7 @@ namespace HR_4P_Programmer
             string DataString;
 
             int TempLength;
+            bool SizeError = false;
 
             // Flushes the string currently open in the editor into StartupString first, so the
             // file holds the latest edits. A negative index means no function string has been
@@ -91,9 +92,9 @@ namespace HR_4P_Programmer
                                     {
                                         statusStrip.BackColor = Color.Red;
                                         // An oversize string is dropped from the file while the
-                                        // save goes on. The red status is cleared again at the end
-                                        // of this method, so the message does not stay visible.
+                                        // save goes on. The red status stays after the save.
                                         statusStripMessageArea.Text = "Error: Configuration string exceeds 250 byte limit";
+                                        SizeError = true;
                                     }
                                 }
                             }
@@ -119,6 +120,7 @@ namespace HR_4P_Programmer
                                     {
                                         statusStrip.BackColor = Color.Red;
                                         statusStripMessageArea.Text = "Error: Ir Data Exceeds Byte Limit";
+                                        SizeError = true;
                                     }
                                 }
                             }
@@ -128,10 +130,13 @@ namespace HR_4P_Programmer
                     { MessageBox.Show("Error Saving File", "File Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
                 }
 
-                // Clears any error shown during the write, so per-slot size errors are not visible
-                // once the save ends.
-                statusStrip.BackColor = SystemColors.Control;
-                statusStripMessageArea.Text = "";
+                // Clears the status unless a slot was dropped for its size, so that error stays
+                // visible once the save ends.
+                if (!SizeError)
+                {
+                    statusStrip.BackColor = SystemColors.Control;
+                    statusStripMessageArea.Text = "";
+                }
             }
         }
 
@@ -426,17 +431,17 @@ namespace HR_4P_Programmer
 
         private void grpBoxConfig_Paint(object sender, PaintEventArgs e)
         {
-            // Draws on the control's own Graphics rather than e.Graphics. The divider coordinates
-            // are fixed pixel positions matched to the layout.
-            Graphics objGraphics = this.grpBoxConfig.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            // Draws on the paint event's Graphics. The divider coordinates are fixed pixel
+            // positions matched to the layout.
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 93, 678, 93);
         }
 
         private void grpBoxIOConfig_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.grpBoxIOConfig.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 38, 230, 38);
             objGraphics.DrawLine(gray, 0, 64, 230, 64);
             objGraphics.DrawLine(gray, 0, 89, 230, 89);
@@ -449,40 +454,40 @@ namespace HR_4P_Programmer
 
         private void panelIOConfig1_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.panelIOConfig1.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 23, 18, 23);
             objGraphics.DrawLine(gray, 0, 48, 18, 48);
         }
 
         private void panelIOConfig2_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.panelIOConfig2.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 23, 18, 23);
             objGraphics.DrawLine(gray, 0, 48, 18, 48);
         }
 
         private void panelIOConfig3_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.panelIOConfig3.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 23, 18, 23);
             objGraphics.DrawLine(gray, 0, 48, 18, 48);
         }
 
         private void panelIOConfig4_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.panelIOConfig4.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 23, 18, 23);
             objGraphics.DrawLine(gray, 0, 48, 18, 48);
         }
 
         private void grpBoxIOStatus_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.grpBoxIOStatus.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 38, 230, 38);
 
             objGraphics.DrawLine(gray, 100, 7, 100, 64);
@@ -493,8 +498,8 @@ namespace HR_4P_Programmer
 
         private void grpBoxIOControl_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.grpBoxIOControl.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 38, 230, 38);
 
             objGraphics.DrawLine(gray, 100, 7, 100, 64);
@@ -505,8 +510,8 @@ namespace HR_4P_Programmer
 
         private void grpBoxRTSCTS_Paint(object sender, PaintEventArgs e)
         {
-            Graphics objGraphics = this.grpBoxRTSCTS.CreateGraphics();
-            Pen gray = new Pen(Color.LightGray, 1);
+            Graphics objGraphics = e.Graphics;
+            Pen gray = Pens.LightGray;
             objGraphics.DrawLine(gray, 0, 38, 94, 38);
 
             objGraphics.DrawLine(gray, 47, 7, 47, 64);
@@ -666,13 +671,13 @@ namespace HR_4P_Programmer
             {
                 radBtnIRInput.Checked = true;
                 btnIRLearnSend.Text = "Learn";
-                btnIRLearnSend.Enabled = true;
+                btnIRLearnSend.Enabled = chkBoxIREnabled.Checked;
             }
             else
             {
                 radBtnIROutput.Checked = true;
                 btnIRLearnSend.Text = "Send";
-                btnIRLearnSend.Enabled = true;
+                btnIRLearnSend.Enabled = chkBoxIREnabled.Checked;
             }
 
             // Extracts the protocol nibble and applies the inverse of the IR_configuration
@@ -884,7 +889,7 @@ namespace HR_4P_Programmer
                                     // 10 would read as 2.1, which is below 2.3.
                                     string CurrentFVersion = TestFWCompare[5] + "." + TestFWCompare[6];
                                     System.Double TempDBL2 =
-                                    System.Convert.ToDouble(CurrentFVersion);
+                                    System.Convert.ToDouble(CurrentFVersion, System.Globalization.CultureInfo.InvariantCulture);
                                     currentFirmware = TempDBL2;
                                     
                                     if (TempDBL2 < 2.0)

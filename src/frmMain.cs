@@ -687,7 +687,7 @@ namespace HR_4P_Programmer
                             ResetFlags();
                             HideOneMoment();
                         }
-                        else if (RxString == "Err\r\n")
+                        else if (RxString == "4572720D0A")
                         {
                             statusStrip.BackColor = Color.Red;
                             statusStripMessageArea.Text = "Error Received from Unit";

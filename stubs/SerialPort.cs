@@ -130,6 +130,8 @@ namespace System.IO.Ports
 
         public int Read(byte[] buffer, int offset, int count)
         {
+            if (!IsOpen)
+                throw new InvalidOperationException("The port is closed.");
             lock (received)
             {
                 int n = Math.Min(count, received.Count);
@@ -141,6 +143,8 @@ namespace System.IO.Ports
 
         public string ReadExisting()
         {
+            if (!IsOpen)
+                throw new InvalidOperationException("The port is closed.");
             lock (received)
             {
                 string text = Encoding.ASCII.GetString(received.ToArray());

@@ -61,7 +61,10 @@ namespace HR_4P_Programmer.Tests
                 ToolStripStatusLabel connection = app.C<ToolStripStatusLabel>("statusStripConnection");
                 Assert.True(Ui.WaitUntil(() => connection.Text == "Connected 0:00:01", 2500), connection.Text);
 
-                app.Click("btnDisconnect");
+                // Disconnect while a reception waits for more data: it reads nothing more.
+                Global_Var.RxDataDelay = true;
+                app.Form.BeginInvoke((Action)(() => app.Click("btnDisconnect")));
+                app.C<COMPort>("com").comPort_DataReceived(null, null);
                 Assert.Equal("Disconnected", connection.Text);
                 Assert.Equal("Connect", app.C<Button>("btnConnection").Text);
             }
@@ -259,6 +262,8 @@ namespace HR_4P_Programmer.Tests
             using (App app = new App())
             {
                 app.Connect(unit);
+                app.C<ComboBox>("HighAdd").Text = "";
+                app.C<ComboBox>("LowMinus").Text = "";
                 Learn(app, unit);
                 Assert.Equal(new[] { "(1) 0100", "(1) 0200", "(2) 0300", "(2) 0400" },
                     app.C<RichTextBox>("rtbIRCommand").Lines.Where(l => l != "").ToArray());
@@ -404,12 +409,15 @@ namespace HR_4P_Programmer.Tests
                 app.Tab("Configuration");
                 app.C<ComboBox>("cboFunctionConfig").SelectedIndex = 1;
                 AddSerial(app, "XY");
+                app.C<ComboBox>("cboStringConfig").SelectedIndex = 1;
+                app.C<ComboBox>("cboIRProtocolConfig").SelectedIndex = -1;
+                app.Click("btnIRConfigAdd");
                 app.Click("btnSingleUpload");
-                Assert.True(unit.WaitFor("we: 5 bytes at 0x0105: 04 01 02 58 59") && Ui.WaitUntil(() => app.Idle), unit.Log);
+                Assert.True(unit.WaitFor("we: 10 bytes at 0x0105: 09 01 02 58 59 02 03 00 00 00") && Ui.WaitUntil(() => app.Idle), unit.Log);
                 app.Click("btnSerialConfigClear");
                 app.Click("btnSingleDownload");
                 Assert.True(app.WaitStatus("Downloading Completed."), app.Status + "\n" + unit.Log);
-                Assert.Equal(" Serial - XY", app.C<RichTextBox>("rtbConfig").Text);
+                Assert.Equal(" Serial - XY IR - 0,00,00", app.C<RichTextBox>("rtbConfig").Text);
                 Assert.Equal(1, Count(unit.Log, "> re"));
             }
         }
@@ -502,8 +510,10 @@ namespace HR_4P_Programmer.Tests
                 app.C<NumericUpDown>("numCharDelay").Value = 3;
                 Ui.Get<string[]>(app.Form, "IRNameArray")[1] = "5456000000000000";
                 Ui.Get<string[]>(app.Form, "IRStringArray")[1] = "080100020003000400";
+                Ui.Get<string[]>(app.Form, "StartupString")[5] = " Serial - " + new string('A', 250);
                 app.Dialogs.ChooseFile(path);
                 app.Menu("SaveToolStripMenuItem");
+                Assert.Equal("Error: Configuration string exceeds 250 byte limit", app.Status);
             }
             Assert.True(File.Exists(path));
             using (App app = new App())

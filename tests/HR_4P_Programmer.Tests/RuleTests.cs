@@ -48,7 +48,7 @@ namespace HR_4P_Programmer.Tests
                 // Protocol 5 has the short layout before firmware 2.2; one digit is a decimal byte.
                 Assert.Equal("0203051F0A", Ui.Call(app.Form, "ConvertUserStringToHex", " IR - 5,1F,0A"));
                 Assert.Equal("0203010708", Ui.Call(app.Form, "ConvertUserStringToHex", " IR - 1,7,8"));
-                Assert.Equal("02090000", Ui.Call(app.Form, "ConvertUserStringToHex", " IR - -1,00,00"));
+                Assert.Equal("0203000000", Ui.Call(app.Form, "ConvertUserStringToHex", " IR - -1,00,00"));
                 Assert.Equal("00", Ui.Call(app.Form, "ConvertUserStringToHex", ""));
                 app.C<ComboBox>("cboModeConfig").SelectedIndex = 1;
                 Assert.Equal("010341420D", Ui.Call(app.Form, "ConvertUserStringToHex", " Serial - 41 42 0D"));

@@ -1,6 +1,8 @@
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,13 +30,23 @@ namespace HR_4P_Programmer.Tests
         [Fact]
         public void FirmwareBelowTwoIsRefused()
         {
-            using (Unit unit = new Unit("1.9"))
-            using (App app = new App())
+            // Also where the decimal separator is a comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                app.Connect(unit, false);
-                Assert.True(Ui.WaitUntil(() => app.Dialogs.Seen.Count > 0), unit.Log);
-                Assert.Contains("Firmware Incompatibility Error | Your GALVARO-4P firmware version 1.9 is not compatible", app.Dialogs.All);
-                Assert.Equal("Disconnected", app.C<ToolStripStatusLabel>("statusStripConnection").Text);
+                using (Unit unit = new Unit("1.9"))
+                using (App app = new App())
+                {
+                    app.Connect(unit, false);
+                    Assert.True(Ui.WaitUntil(() => app.Dialogs.Seen.Count > 0), unit.Log);
+                    Assert.Contains("Firmware Incompatibility Error | Your GALVARO-4P firmware version 1.9 is not compatible", app.Dialogs.All);
+                    Assert.Equal("Disconnected", app.C<ToolStripStatusLabel>("statusStripConnection").Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
