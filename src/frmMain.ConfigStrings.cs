@@ -998,7 +998,7 @@ namespace HR_4P_Programmer
                         // Each function has a fixed slot in device memory, starting at address 11
                         // and spaced USERSTR_MAXSIZE bytes apart. For example, with 250, function
                         // 2 sits at 11 + 500 = 511 = 01FF.
-                        UpdateString = (11 + LoadCount * USERSTR_MAXSIZE).ToString("X4");
+                        UpdateString = (USERSTRMEMSTART + LoadCount * USERSTR_MAXSIZE).ToString("X4");
                         thisString[LoadCount] = ConvertUserStringToHex(StartupString[LoadCount]); // Custom String
                         // Check for empty String (i.e., no command)
                         if (thisString[LoadCount] != "")
@@ -1050,7 +1050,7 @@ namespace HR_4P_Programmer
                 AllFlag = true;
                 // The download starts from the first slot address, which is the same base 11 that
                 // the upload uses.
-                UpdateString = 11.ToString("X4");
+                UpdateString = USERSTRMEMSTART.ToString("X4");
 
                 byteCount = System.Convert.ToInt16(UpdateString.Length / 2);
                 UpdateByte = com.HexToByte(UpdateString);

@@ -209,14 +209,14 @@ namespace HR_4P_Programmer
                         //Read IR Info
                         case 1:
                             var ByteArray = com.HexToByte(str);
-                            // y == 4 requires exactly two bytes (four hex characters): the
-                            // firmware signature and one IR flags byte.
-                            if (ByteArray[0] == FIRMWARESIGNATURE && y == 4)
+                            // y == RDIR_SIZE requires exactly two bytes (four hex characters):
+                            // the firmware signature and one IR flags byte.
+                            if (ByteArray[RDIR_SIG] == FIRMWARESIGNATURE && y == RDIR_SIZE)
                             {
                                 // Bit 1 of the flags byte selects output (send) against input
                                 // (learn). The send mode selector is shown only when the firmware
                                 // is recent enough to support it.
-                                if ((ByteArray[1] & 2) != 0)
+                                if ((ByteArray[RDIR_IO] & 2) != 0)
                                 {
                                     btnIRLearnSend.Text = "Send";
                                     radBtnIROutput.Checked = true;
@@ -244,7 +244,7 @@ namespace HR_4P_Programmer
                                 // Bit 0 is the enable flag. It is applied after the direction
                                 // block, so a disabled IR port always ends with the Learn/Send
                                 // button disabled, whatever the direction branch set.
-                                if ((ByteArray[1] & 1) != 0)
+                                if ((ByteArray[RDIR_ENB] & 1) != 0)
                                 {
                                     chkBoxIREnabled.Checked = true;
                                     btnIRLearnSend.Enabled = true;
@@ -259,7 +259,7 @@ namespace HR_4P_Programmer
                                 // are shifted down by one to match the combo list, which has no
                                 // entry for protocol 3; e.g. nibble 4 selects index 3. Nibble 3
                                 // itself also maps to index 2.
-                                p = (byte)(ByteArray[1] & 0xF0);
+                                p = (byte)(ByteArray[RDIR_PRO] & 0xF0);
                                 p = (byte)(p >> 4);
                                 int index = System.Convert.ToInt16(p);
                                 if (index >= 3)
@@ -316,7 +316,7 @@ namespace HR_4P_Programmer
 
         /// <summary>
         /// Parses the reply to the serial/IO configuration read. It expects an eight-byte first
-        /// line, so y == 16, and applies the bytes in this order: serial settings, character delay,
+        /// line, so y == RDIS_SIZE, and applies the bytes in this order: serial settings, character delay,
         /// repeater state, I/O config, RTS/CTS config, test switch.
         /// </summary>
         private int Display_IS_Info(string Input)
@@ -342,41 +342,41 @@ namespace HR_4P_Programmer
                     {
                         case 1:
                             ByteArray = com.HexToByte(str);
-                            p = ByteArray[0];
-                            if (p == FIRMWARESIGNATURE && y == 16)
+                            p = ByteArray[RDIS_SIG];
+                            if (p == FIRMWARESIGNATURE && y == RDIS_SIZE)
                             {
                                 // Serial Configuration
-                                p = (byte)(ByteArray[1] & 0xF);
+                                p = (byte)(ByteArray[RDIS_BAUD] & 0xF);
                                 // The low nibble is the baud index, bits 4-5 the parity index and
                                 // bit 6 the mode. Each is used directly as a combo index, so the
                                 // combo item order must match the unit's encoding.
                                 cboBaudConfig.SelectedIndex = System.Convert.ToInt32(System.Convert.ToInt16(p));
-                                p = (byte)(ByteArray[1] & 0x30);
+                                p = (byte)(ByteArray[RDIS_PARITY] & 0x30);
                                 p = (byte)(p >> 4);
                                 cboParityConfig.SelectedIndex = System.Convert.ToInt32(System.Convert.ToInt16(p));
-                                if ((ByteArray[1] & 0x40) != 0)
+                                if ((ByteArray[RDIS_MODE] & 0x40) != 0)
                                     cboModeConfig.SelectedIndex = 1;
                                 else
                                     cboModeConfig.SelectedIndex = 0;
 
                                 // Inter-character Delay
-                                p = ByteArray[2];
+                                p = ByteArray[RDIS_CDELAY];
                                 // A byte value outside the control's Minimum..Maximum makes the
                                 // Value setter throw.
                                 numCharDelay.Value = System.Convert.ToInt16(p);
 
                                 // Repeater Storage
-                                RepeatState[0] = ByteArray[3];
-                                RepeatState[1] = ByteArray[4];
+                                RepeatState[0] = ByteArray[RDIS_REPEATHI];
+                                RepeatState[1] = ByteArray[RDIS_REPEATLO];
 
                                 // Inputs and Outputs Configuration
-                                Init_IO_Config(ByteArray[5]);
+                                Init_IO_Config(ByteArray[RDIS_IOCONFIG]);
 
                                 // RTS/CTS Configuration
-                                Init_RTS_CTS_Config(ByteArray[6]);
+                                Init_RTS_CTS_Config(ByteArray[RDIS_RTSCTSCFG]);
 
                                 // Test Switch
-                                p = ByteArray[7];
+                                p = ByteArray[RDIS_RUNCFG];
                                 // 0xFE in byte 7 means the unit's switch is in the configuration
                                 // position. Any other value warns, but success is still reported,
                                 // because the configuration bytes were read.

@@ -59,7 +59,7 @@ namespace HR_4P_Programmer
 				AllFlag = false;
 				// The device address is 11 plus the slot index times USERSTR_MAXSIZE, written as
 				// four hex digits. For slot 0 this gives "000B".
-				UpdateString = (11 + prevFunctionIndex * USERSTR_MAXSIZE).ToString("X4");
+				UpdateString = (USERSTRMEMSTART + prevFunctionIndex * USERSTR_MAXSIZE).ToString("X4");
 				int strlen = 0;
 				// An empty string yields "" and nothing is uploaded. The status bar is just
 				// cleared.
@@ -108,7 +108,7 @@ namespace HR_4P_Programmer
 				AllFlag = false;
 				// The address is worked out the same way as in the upload, but with no length or
 				// data. The read gets back the bytes stored at that slot.
-				UpdateString = (11 + prevFunctionIndex * USERSTR_MAXSIZE).ToString("X4");
+				UpdateString = (USERSTRMEMSTART + prevFunctionIndex * USERSTR_MAXSIZE).ToString("X4");
 				byteCount = Convert.ToInt16(UpdateString.Length / 2);
 				UpdateByte = com.HexToByte(UpdateString);
 				rdType = frmMain.DataReadType.Download;
@@ -363,7 +363,7 @@ namespace HR_4P_Programmer
 				AllFlag = false;
 				// IR memory starts at 2512 ("09D0"). Each slot takes IRLRNTOTALSIZE bytes, so slot
 				// 1 starts at 2512 + IRLRNTOTALSIZE.
-				UpdateString = (2512 + cboIRStore.SelectedIndex * IRLRNTOTALSIZE).ToString("X4");
+				UpdateString = (IRMEMSTART + cboIRStore.SelectedIndex * IRLRNTOTALSIZE).ToString("X4");
 				if (IRString != null)
 				{
 					if (txtAltName.Text != "")
@@ -374,7 +374,7 @@ namespace HR_4P_Programmer
 						// The alternate name is 8 bytes of ASCII. Shorter names are padded with
 						// "00" bytes to 16 hex digits, for example "TV" becomes
 						// "5456000000000000".
-						actlen = 8 - byteArray.Length;
+						actlen = IRLRNNAMESIZE - byteArray.Length;
 						tmps = com.ByteToHex(byteArray);
 						tmps = tmps.Replace(" ", "");
 						padstrng = tmps;
@@ -390,7 +390,7 @@ namespace HR_4P_Programmer
 					}
 					actlen = IRString.Length / 2;
 					// cmdlen counts the data bytes plus the 8 name bytes.
-					cmdlen = actlen + 8;
+					cmdlen = actlen + IRLRNNAMESIZE;
 					if (actlen <= IRLRNDTASIZE + 1)
 					{
 						// The frame is address(2) + cmdlen(1) + name(8) + actlen(1) + IR data.
@@ -426,14 +426,14 @@ namespace HR_4P_Programmer
 			LoadMaxCount = IRMEMLOCATIONS;
 			LoadCount = 0;
 			ReadCount = 0;
-			UpdateString = 2512.ToString("X4");
+			UpdateString = IRMEMSTART.ToString("X4");
 			if (IRStringArray[LoadCount] != null)
 			{
 				// Stored slot strings begin with their own 2-digit length byte. It is removed here
 				// because actlen is written again below.
 				IRString = IRStringArray[LoadCount].Length > 0 ? IRStringArray[LoadCount].Substring(2) : IRStringArray[LoadCount];
 				int actlen = IRString.Length / 2;
-				int cmdlen = actlen + 8;
+				int cmdlen = actlen + IRLRNNAMESIZE;
 				if (actlen <= IRLRNDTASIZE + 1)
 				{
 					// IRNameArray already holds the name as 16 hex digits, as saved by
@@ -472,7 +472,7 @@ namespace HR_4P_Programmer
 					LoadCount = 0;
 					ReadCount = 0;
 					AllFlag = false;
-					UpdateString = (2512 + cboIRRecall.SelectedIndex * IRLRNTOTALSIZE).ToString("X4");
+					UpdateString = (IRMEMSTART + cboIRRecall.SelectedIndex * IRLRNTOTALSIZE).ToString("X4");
 					byteCount = Convert.ToInt16(UpdateString.Length / 2);
 					UpdateByte = com.HexToByte(UpdateString);
 					ResetFlags();
@@ -489,7 +489,7 @@ namespace HR_4P_Programmer
 				LoadMaxCount = IRMEMLOCATIONS;
 				LoadCount = 0;
 				ReadCount = 0;
-				UpdateString = 2512.ToString("X4");
+				UpdateString = IRMEMSTART.ToString("X4");
 				byteCount = Convert.ToInt16(UpdateString.Length / 2);
 				UpdateByte = com.HexToByte(UpdateString);
 				ResetFlags();
@@ -525,7 +525,7 @@ namespace HR_4P_Programmer
 					int value = (int)Convert.ToUInt32(tmpstr, 16);
 					if (HighAdd.Text == "")
 						HighAdd.Text = "0";
-					int highadvalue = (int)Convert.ToUInt32(HighAdd.Text.Replace(" ", ""), USERSTR_COUNT);
+					int highadvalue = (int)Convert.ToUInt32(HighAdd.Text.Replace(" ", ""), 10);
 					// A first word at or above the HighAdd value has that value added to it.
 					// Smaller words pass through unchanged.
 					if (value >= highadvalue)
@@ -539,7 +539,7 @@ namespace HR_4P_Programmer
 					value = (int)Convert.ToUInt32(tmpstr, 16);
 					if (LowMinus.Text == "")
 						LowMinus.Text = "0";
-					int lowminvalue = (int)Convert.ToUInt32(LowMinus.Text.Replace(" ", ""), USERSTR_COUNT);
+					int lowminvalue = (int)Convert.ToUInt32(LowMinus.Text.Replace(" ", ""), 10);
 					// A second word of zero is left at zero. Any other value has LowMinus taken
 					// off.
 					if (value > 0)
@@ -580,7 +580,7 @@ namespace HR_4P_Programmer
 				tmpstr1 = Input.Substring(0, 16);
 				IRNameArray[RdCnt] = tmpstr1;
 				Input = Input.Substring(16);
-				for (int i = 0; i < 8; i++)
+				for (int i = 0; i < IRLRNNAMESIZE; i++)
 				{
 					irAltname += Convert.ToChar(Convert.ToUInt32(tmpstr1.Substring(0, 2), 16)).ToString();
 					tmpstr1 = tmpstr1.Substring(2);

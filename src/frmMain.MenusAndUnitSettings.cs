@@ -168,7 +168,7 @@ namespace HR_4P_Programmer
             if ((IRNameArray[cboIRMemoryLocation.SelectedIndex] != "") && (IRNameArray[cboIRMemoryLocation.SelectedIndex] != null))
             {
                 ReadString = IRNameArray[cboIRMemoryLocation.SelectedIndex];
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < IRLRNNAMESIZE; i++)
                 {
                     // Parses one hex byte and appends it as a character. For example "41" becomes
                     // 'A'.
@@ -880,19 +880,19 @@ namespace HR_4P_Programmer
                                 // The first line must start with the signature byte and be exactly
                                 // RDIO_SIZE hex characters long. Otherwise the connection is
                                 // rejected.
-                                if ((TestFWCompare[0] == FIRMWARESIGNATURE) && (CounterX == RDIO_SIZE))
+                                if ((TestFWCompare[RDIO_SIG] == FIRMWARESIGNATURE) && (CounterX == RDIO_SIZE))
                                 {
                                     ConnectedOkFlag = true;
 
                                     // Bytes 5 and 6 are the major and minor version numbers. For
                                     // example, 2 and 3 give "2.3" and then 2.3. A minor value of
                                     // 10 would read as 2.1, which is below 2.3.
-                                    string CurrentFVersion = TestFWCompare[5] + "." + TestFWCompare[6];
+                                    string CurrentFVersion = TestFWCompare[RDIO_FWVERHI] + "." + TestFWCompare[RDIO_FWVERLO];
                                     System.Double TempDBL2 =
                                     System.Convert.ToDouble(CurrentFVersion, System.Globalization.CultureInfo.InvariantCulture);
                                     currentFirmware = TempDBL2;
                                     
-                                    if (TempDBL2 < 2.0)
+                                    if (TempDBL2 < FIRMWAREVERSION)
 		                            {
                                         ConnectionOff();
                                         MessageBox.Show("Your GALVARO-4P firmware version " + CurrentFVersion + " is not compatible with this GUI.  Please contact Northbeam Devices for upgrade instructions.", "Firmware Incompatibility Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -905,13 +905,13 @@ namespace HR_4P_Programmer
                                         // bytes, plus 1 byte. With 34 transitions this gives 136 +
                                         // 9 = 145 bytes. With 40 transitions it gives 160 + 9 =
                                         // 169 bytes.
-                                        IRLRNTOTALSIZE = IRLRNDTASIZE + 8 + 1;
+                                        IRLRNTOTALSIZE = IRLRNDTASIZE + IRLRNNAMESIZE + IRLRNLENGTH;
                                     }
                                     else
                                     {
                                         IRTRANSITIONS = 40;
                                         IRLRNDTASIZE = IRTRANSITIONS * 4;
-                                        IRLRNTOTALSIZE = IRLRNDTASIZE + 8 + 1;
+                                        IRLRNTOTALSIZE = IRLRNDTASIZE + IRLRNNAMESIZE + IRLRNLENGTH;
                                     }
                                 }
                                 else

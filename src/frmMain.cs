@@ -56,7 +56,7 @@ namespace HR_4P_Programmer
             // The IR memory sizes of firmware 2.2 and later, until a connected unit tells its own.
             IRTRANSITIONS = 40;
             IRLRNDTASIZE = IRTRANSITIONS * 4;
-            IRLRNTOTALSIZE = IRLRNDTASIZE + 8 + 1;
+            IRLRNTOTALSIZE = IRLRNDTASIZE + IRLRNNAMESIZE + IRLRNLENGTH;
 
             // The unit's factory settings until a unit or a file tells others.
             cboBaudConfig.SelectedIndex = (int)BaudRate.BaudRate9600;
@@ -460,7 +460,7 @@ namespace HR_4P_Programmer
                                 // which is two bytes, so byteCount becomes 2. For example, if
                                 // USERSTR_MAXSIZE were 250, slot 2 would be at 250*2+11 = 511,
                                 // written as "01FF".
-                                UpdateString = ((USERSTR_MAXSIZE * LoadCount) + 11).ToString("X4");
+                                UpdateString = ((USERSTR_MAXSIZE * LoadCount) + USERSTRMEMSTART).ToString("X4");
 
                                 byteCount = Convert.ToInt16(UpdateString.Length / 2);
                                 UpdateByte = com.HexToByte(UpdateString);
@@ -518,7 +518,7 @@ namespace HR_4P_Programmer
                                     // been sent or the last slot has been passed.
                                     while (DoneFlag == false)
                                     {
-                                        UpdateString = ((USERSTR_MAXSIZE * LoadCount) + 11).ToString("X4");
+                                        UpdateString = ((USERSTR_MAXSIZE * LoadCount) + USERSTRMEMSTART).ToString("X4");
                                         TempString = ConvertUserStringToHex(StartupString[LoadCount]);
                                         
                                         if (TempString != "")
@@ -719,7 +719,7 @@ namespace HR_4P_Programmer
                                 // starting at 2512. The address goes out as four hex digits. For
                                 // example, if IRLRNTOTALSIZE were 100, slot 3 would be at
                                 // 100*3+2512 = 2812, written as "0AFC".
-                                UpdateString = ((IRLRNTOTALSIZE * LoadCount) + 2512).ToString("X4");
+                                UpdateString = ((IRLRNTOTALSIZE * LoadCount) + IRMEMSTART).ToString("X4");
 
                                 byteCount = Convert.ToInt16(UpdateString.Length / 2);
                                 UpdateByte = com.HexToByte(UpdateString);
@@ -770,7 +770,7 @@ namespace HR_4P_Programmer
                                 {
                                     ReadCount = 0;
 
-                                    UpdateString = ((IRLRNTOTALSIZE * LoadCount) + 2512).ToString("X4");
+                                    UpdateString = ((IRLRNTOTALSIZE * LoadCount) + IRMEMSTART).ToString("X4");
 
                                     // A slot with a null entry is not written, and the chain stops
                                     // here without going on to later slots.
@@ -789,9 +789,8 @@ namespace HR_4P_Programmer
                                         }
                                         int x = IRString.Length / 2;
                                         // y is the record length written to the unit: the x data
-                                        // bytes plus 8 bytes taken up by the name and the
-                                        // data-length byte.
-                                        int y = x + 8;
+                                        // bytes plus the IRLRNNAMESIZE bytes of the name.
+                                        int y = x + IRLRNNAMESIZE;
 
                                         // The data may be at most IRLRNDTASIZE+1 bytes long, so
                                         // the record fits in the slot it is written to.
@@ -1188,15 +1187,15 @@ namespace HR_4P_Programmer
                             // y is the record's length in hex characters, so RDIO_SIZE is measured
                             // in hex digits and not bytes. The signature byte guards against a
                             // reply from a different kind of unit.
-                            if (ReceivedData[0] == FIRMWARESIGNATURE && y == RDIO_SIZE)
+                            if (ReceivedData[RDIO_SIG] == FIRMWARESIGNATURE && y == RDIO_SIZE)
                             {
                                 // The unit address is shown with at least two digits, for example
                                 // 5 shows as "05".
-                                txtUnitAddress.Text = ReceivedData[1].ToString("00");
+                                txtUnitAddress.Text = ReceivedData[RDIO_ADR].ToString("00");
 
                                 UnitChangeFlag = false;
-                                Init_RTS_CTS_Config(ReceivedData[2]);
-                                Init_IO_Config(ReceivedData[3]);
+                                Init_RTS_CTS_Config(ReceivedData[RDIO_RTSCTS]);
+                                Init_IO_Config(ReceivedData[RDIO_IOCFG]);
 
                                 // The input-status button is disabled only when all four outputs
                                 // are enabled.
@@ -1206,9 +1205,9 @@ namespace HR_4P_Programmer
                                 else
                                     btnInputStatus.Enabled = true;
 
-                                ExitFlag = ReceivedData[4];
+                                ExitFlag = ReceivedData[RDIO_RUNCFG];
 
-                                txtBoxFirmware.Text = ReceivedData[5].ToString()+ "."+ ReceivedData[6].ToString();
+                                txtBoxFirmware.Text = ReceivedData[RDIO_FWVERHI].ToString()+ "."+ ReceivedData[RDIO_FWVERLO].ToString();
                                 // Byte 4 of the record is stored but then overwritten, so a valid
                                 // record always returns 1.
                                 ExitFlag = 1;
