@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Text;
 using System.Threading;
-using HR_4P_Programmer;
 
 namespace HR_4P_Programmer
 {
@@ -256,7 +255,6 @@ namespace HR_4P_Programmer
             int newBytesToRead = oldBytesToRead;                          // initially set newBytesToRead equal to oldBytesToRead
             int timer = 0;
             int delay = 0;
-            string text = "";
 
         //--- DELAY IF NEED MORE RESPONSE TIME CHARACTERS ---
             if (Global_Var.RxDataDelay)                                     
@@ -309,8 +307,7 @@ namespace HR_4P_Programmer
             switch (CurrentTransmissionType)
             {
                 case TransmissionType.Text:
-                    text = comPort.ReadExisting();                          // read existing data in serial buffer
-                    RxData = text;
+                    RxData = comPort.ReadExisting();                        // read existing data in serial buffer
                     break;                                                  // break before hex
                 case TransmissionType.Hex:
                 {
@@ -323,8 +320,7 @@ namespace HR_4P_Programmer
                     break;                                                  // break before default
                 }
                 default:                                                    // default assume text
-                    string data = comPort.ReadExisting();                   // read existing data in serial buffer
-                    RxData = data;
+                    RxData = comPort.ReadExisting();                        // read existing data in serial buffer
                     break;                                                  // safe practice
             }
 
@@ -356,7 +352,7 @@ namespace HR_4P_Programmer
                 byte[] comBuffer = new byte[msg.Length / 2];
 
                 for (int i = 0; i < msg.Length; i += 2)
-                    comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
+                    comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
 
                 //return the array
                 return comBuffer;

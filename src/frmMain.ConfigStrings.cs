@@ -365,7 +365,7 @@ namespace HR_4P_Programmer
         private string ConvertUserStringToHex(string Input)
         {
                 int indexColor;
-                byte[] tempbyte = new byte[2048];
+                byte[] tempbyte;
                 string translateString;
                 string str, str2, str3, HexToPass;
                 string ConvertUserStringToHex;
@@ -1009,7 +1009,7 @@ namespace HR_4P_Programmer
                             if (ASCII_Len <= USERSTR_MAXSIZE)
                             {
                                 UpdateString = UpdateString + ASCII_Len.ToString("X2") + thisString[LoadCount];
-                                byteCount = System.Convert.ToInt16(UpdateString.Length / 2);
+                                byteCount = UpdateString.Length / 2;
                                 UpdateByte = com.HexToByte(UpdateString);
                                 rdType = DataReadType.Upload;
                                 SendCommand("we", DataReadType.Upload);
@@ -1052,7 +1052,7 @@ namespace HR_4P_Programmer
                 // the upload uses.
                 UpdateString = USERSTRMEMSTART.ToString("X4");
 
-                byteCount = System.Convert.ToInt16(UpdateString.Length / 2);
+                byteCount = UpdateString.Length / 2;
                 UpdateByte = com.HexToByte(UpdateString);
                 rdType = DataReadType.Download;
                 SendCommand("re", DataReadType.Download);
@@ -1108,7 +1108,7 @@ namespace HR_4P_Programmer
                 ReadCount = 0;
                 SerialProgramFlag = false;
                 ResetFlag = true;
-                byteCount = System.Convert.ToInt16(UpdateString.Length / 2);
+                byteCount = UpdateString.Length / 2;
                 UpdateByte = com.HexToByte(UpdateString);
                 rdType = DataReadType.Program;
                 SendCommand("WE", DataReadType.Program);
@@ -1155,7 +1155,7 @@ namespace HR_4P_Programmer
                 UpdateString = UpdateString.Replace(" ", "");
                 ReadCount = 0;
                 SerialProgramFlag = true;
-                byteCount = System.Convert.ToInt16(UpdateString.Length / 2);
+                byteCount = UpdateString.Length / 2;
                 UpdateByte = com.HexToByte(UpdateString);
                 rdType = DataReadType.Program;
                 SendCommand("WE", DataReadType.Program);

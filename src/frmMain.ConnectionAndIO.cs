@@ -261,7 +261,7 @@ namespace HR_4P_Programmer
                                 // itself also maps to index 2.
                                 p = (byte)(ByteArray[RDIR_PRO] & 0xF0);
                                 p = (byte)(p >> 4);
-                                int index = System.Convert.ToInt16(p);
+                                int index = p;
                                 if (index >= 3)
                                     index--;
                                 cboIRProtocol.SelectedIndex = index;
@@ -350,10 +350,10 @@ namespace HR_4P_Programmer
                                 // The low nibble is the baud index, bits 4-5 the parity index and
                                 // bit 6 the mode. Each is used directly as a combo index, so the
                                 // combo item order must match the unit's encoding.
-                                cboBaudConfig.SelectedIndex = System.Convert.ToInt32(System.Convert.ToInt16(p));
+                                cboBaudConfig.SelectedIndex = p;
                                 p = (byte)(ByteArray[RDIS_PARITY] & 0x30);
                                 p = (byte)(p >> 4);
-                                cboParityConfig.SelectedIndex = System.Convert.ToInt32(System.Convert.ToInt16(p));
+                                cboParityConfig.SelectedIndex = p;
                                 if ((ByteArray[RDIS_MODE] & 0x40) != 0)
                                     cboModeConfig.SelectedIndex = 1;
                                 else
@@ -363,7 +363,7 @@ namespace HR_4P_Programmer
                                 p = ByteArray[RDIS_CDELAY];
                                 // A byte value outside the control's Minimum..Maximum makes the
                                 // Value setter throw.
-                                numCharDelay.Value = System.Convert.ToInt16(p);
+                                numCharDelay.Value = p;
 
                                 // Repeater Storage
                                 RepeatState[0] = ByteArray[RDIS_REPEATHI];
@@ -776,8 +776,6 @@ namespace HR_4P_Programmer
         {
             if (ConnectionReady())
             {
-                var RawByte = com.HexToByte("00");
-
                 if (UnitChangeFlag)
                 {
                     short unitAddress;
@@ -814,7 +812,7 @@ namespace HR_4P_Programmer
                 SerialProgramFlag = false;
                 ResetFlag = true;
 
-                byteCount = System.Convert.ToInt16(UpdateString.Length / 2);
+                byteCount = UpdateString.Length / 2;
                 UpdateByte = com.HexToByte(UpdateString);
                 rdType = DataReadType.Program;
                 // Only "WE" is sent here. UpdateByte is staged, and the Program read type lets the

@@ -74,7 +74,7 @@ namespace HR_4P_Programmer
 						UpdateString += strlen.ToString("X2") + str;
 						// byteCount is the byte length of the whole frame. It is half the hex
 						// digit count, because each byte takes two hex digits.
-						byteCount = Convert.ToInt16(UpdateString.Length / 2);
+						byteCount = UpdateString.Length / 2;
 						UpdateByte = com.HexToByte(UpdateString);
 						ResetFlags();
 						rdType = frmMain.DataReadType.Upload;
@@ -109,7 +109,7 @@ namespace HR_4P_Programmer
 				// The address is worked out the same way as in the upload, but with no length or
 				// data. The read gets back the bytes stored at that slot.
 				UpdateString = (USERSTRMEMSTART + prevFunctionIndex * USERSTR_MAXSIZE).ToString("X4");
-				byteCount = Convert.ToInt16(UpdateString.Length / 2);
+				byteCount = UpdateString.Length / 2;
 				UpdateByte = com.HexToByte(UpdateString);
 				rdType = frmMain.DataReadType.Download;
 				SendCommand("re",  frmMain.DataReadType.Download);
@@ -395,7 +395,7 @@ namespace HR_4P_Programmer
 					{
 						// The frame is address(2) + cmdlen(1) + name(8) + actlen(1) + IR data.
 						UpdateString = UpdateString + cmdlen.ToString("X2") + padstrng + actlen.ToString("X2") + IRString;
-						byteCount = Convert.ToInt16(UpdateString.Length / 2);
+						byteCount = UpdateString.Length / 2;
 						UpdateByte = com.HexToByte(UpdateString);
 						ResetFlags();
 						rdType = frmMain.DataReadType.StoreIR;
@@ -439,7 +439,7 @@ namespace HR_4P_Programmer
 					// IRNameArray already holds the name as 16 hex digits, as saved by
 					// Display_IR_Data.
 					UpdateString = UpdateString + cmdlen.ToString("X2") + IRNameArray[LoadCount] + actlen.ToString("X2") + IRString;
-					byteCount = Convert.ToInt16(UpdateString.Length / 2);
+					byteCount = UpdateString.Length / 2;
 					UpdateByte = com.HexToByte(UpdateString);
 					ResetFlags();
 					rdType = frmMain.DataReadType.StoreIR;
@@ -473,7 +473,7 @@ namespace HR_4P_Programmer
 					ReadCount = 0;
 					AllFlag = false;
 					UpdateString = (IRMEMSTART + cboIRRecall.SelectedIndex * IRLRNTOTALSIZE).ToString("X4");
-					byteCount = Convert.ToInt16(UpdateString.Length / 2);
+					byteCount = UpdateString.Length / 2;
 					UpdateByte = com.HexToByte(UpdateString);
 					ResetFlags();
 					rdType = frmMain.DataReadType.RecallIR;
@@ -490,7 +490,7 @@ namespace HR_4P_Programmer
 				LoadCount = 0;
 				ReadCount = 0;
 				UpdateString = IRMEMSTART.ToString("X4");
-				byteCount = Convert.ToInt16(UpdateString.Length / 2);
+				byteCount = UpdateString.Length / 2;
 				UpdateByte = com.HexToByte(UpdateString);
 				ResetFlags();
 				rdType = frmMain.DataReadType.RecallIR;
@@ -668,15 +668,13 @@ namespace HR_4P_Programmer
 								// The high byte digits come first. For example, "12" + "34" gives
 								// 0x1234, which is sent as "4660".
 								ushort tmpIR = Convert.ToUInt16(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text, 16);
-								string tmpNIR = tmpIR.ToString();
-								UpdateString = tmpnum + "," + tmpNIR + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString() + "," + cboIRMode.SelectedIndex.ToString();
+								UpdateString = tmpnum + "," + tmpIR.ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString() + "," + cboIRMode.SelectedIndex.ToString();
 							}
 						}
 						else if (tmpnum == (int)IRProtocol.Sony || tmpnum == (int)IRProtocol.Philips)
 						{
 							ushort tmpIR = Convert.ToUInt16(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text, 16);
-							string tmpNIR = tmpIR.ToString();
-							UpdateString = tmpnum + "," + tmpNIR + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
+							UpdateString = tmpnum + "," + tmpIR.ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
 						}
 						else
 						{
@@ -760,7 +758,7 @@ namespace HR_4P_Programmer
 							if ((LineRead = sr.ReadLine()) != null)
 							{
 								if (Convert.ToInt16(LineRead) == (int)CYVEDORMode.Program || Convert.ToInt16(LineRead) == (int)CYVEDORMode.Run)
-									cboModeConfig.SelectedIndex = (int)Convert.ToInt16(LineRead);
+									cboModeConfig.SelectedIndex = Convert.ToInt16(LineRead);
 								else
 									cboModeConfig.SelectedIndex = (int)CYVEDORMode.Program;
 							}
@@ -769,14 +767,14 @@ namespace HR_4P_Programmer
 								// Baud indexes 0–7 are taken as they are. Any other value falls
 								// back to 9600.
 								if (Convert.ToInt16(LineRead) >= 0 && Convert.ToInt16(LineRead) < 8)
-									cboBaudConfig.SelectedIndex = (int)Convert.ToInt16(LineRead);
+									cboBaudConfig.SelectedIndex = Convert.ToInt16(LineRead);
 								else
 									cboBaudConfig.SelectedIndex = (int)BaudRate.BaudRate9600;
 							}
 							if ((LineRead = sr.ReadLine()) != null)
 							{
 								if (Convert.ToInt16(LineRead) == (int)ParityType.Off || Convert.ToInt16(LineRead) < 3)
-									cboParityConfig.SelectedIndex = (int)Convert.ToInt16(LineRead);
+									cboParityConfig.SelectedIndex = Convert.ToInt16(LineRead);
 								else
 									cboParityConfig.SelectedIndex = (int)ParityType.Off;
 							}
@@ -814,13 +812,13 @@ namespace HR_4P_Programmer
 								// The first byte is the RTS/CTS setting and the second is the I/O
 								// setting.
 								byte[] temp = com.HexToByte(LineRead);
-                                Init_RTS_CTS_Config((byte)temp[0]);
-                                Init_IO_Config((byte)temp[1]);
+                                Init_RTS_CTS_Config(temp[0]);
+                                Init_IO_Config(temp[1]);
 							}
 							if ((LineRead = sr.ReadLine()) != null)
 							{
 								byte[] irConfigByte = com.HexToByte(LineRead);
-								Init_IR_configuration((byte)irConfigByte[0]);
+								Init_IR_configuration(irConfigByte[0]);
 							}
 							// IR slot data runs to the end of the file. A bad line is caught by
 							// the handler below, and the remaining lines are not read.

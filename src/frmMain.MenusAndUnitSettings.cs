@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
-using HR_4P_Programmer;
 
 namespace HR_4P_Programmer
 {
@@ -684,7 +683,7 @@ namespace HR_4P_Programmer
             // mapping, so codes 3 and above map back down by one.
             InputByte &= 0xF0;
             InputByte >>= 4;
-            ProtocolSelect = System.Convert.ToInt16(InputByte);
+            ProtocolSelect = InputByte;
             if (ProtocolSelect >= 3)
                 ProtocolSelect -= 1;
             cboIRProtocol.SelectedIndex = ProtocolSelect;
@@ -888,16 +887,15 @@ namespace HR_4P_Programmer
                                     // example, 2 and 3 give "2.3" and then 2.3. A minor value of
                                     // 10 would read as 2.1, which is below 2.3.
                                     string CurrentFVersion = TestFWCompare[RDIO_FWVERHI] + "." + TestFWCompare[RDIO_FWVERLO];
-                                    System.Double TempDBL2 =
+                                    currentFirmware =
                                     System.Convert.ToDouble(CurrentFVersion, System.Globalization.CultureInfo.InvariantCulture);
-                                    currentFirmware = TempDBL2;
                                     
-                                    if (TempDBL2 < FIRMWAREVERSION)
+                                    if (currentFirmware < FIRMWAREVERSION)
 		                            {
                                         ConnectionOff();
                                         MessageBox.Show("Your GALVARO-4P firmware version " + CurrentFVersion + " is not compatible with this GUI.  Please contact Northbeam Devices for upgrade instructions.", "Firmware Incompatibility Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		                            }
-                                    else if (TempDBL2 < SUPPORTED_FW_VERSION)
+                                    else if (currentFirmware < SUPPORTED_FW_VERSION)
                                     {
                                         IRTRANSITIONS = 34;
                                         IRLRNDTASIZE = IRTRANSITIONS * 4;

@@ -173,7 +173,6 @@ namespace HR_4P_Programmer
                         }
                         break;
                     case DataReadType.IO_Info:
-                        AlphaString = RxString;
                         // Hex replies come in as space-separated byte pairs. Removing the spaces
                         // leaves two characters per byte, so "45 72 72 0D 0A" becomes 10
                         // characters, which is 5 bytes.
@@ -251,7 +250,6 @@ namespace HR_4P_Programmer
                         }
                         break;
                     case DataReadType.IR:
-                        AlphaString = RxString;
                         AlphaString = RxString.Replace(" ", "");
                         byteCount = AlphaString.Length;
                         UpdateString = "";
@@ -312,7 +310,6 @@ namespace HR_4P_Programmer
                         }
                         break;
                     case DataReadType.IS:
-                        AlphaString = RxString;
                         AlphaString = RxString.Replace(" ", "");
                         byteCount = AlphaString.Length;
                         UpdateString = "";
@@ -462,7 +459,7 @@ namespace HR_4P_Programmer
                                 // written as "01FF".
                                 UpdateString = ((USERSTR_MAXSIZE * LoadCount) + USERSTRMEMSTART).ToString("X4");
 
-                                byteCount = Convert.ToInt16(UpdateString.Length / 2);
+                                byteCount = UpdateString.Length / 2;
                                 UpdateByte = com.HexToByte(UpdateString);
                                 SendCommand("re", DataReadType.Download);
                             }
@@ -534,7 +531,7 @@ namespace HR_4P_Programmer
                                                 // length, then the string bytes.
                                                 UpdateString = UpdateString + x.ToString("X2") + TempString;
 
-                                                byteCount = Convert.ToInt16(UpdateString.Length / 2);
+                                                byteCount = UpdateString.Length / 2;
                                                 UpdateByte = com.HexToByte(UpdateString);
                                                 rdType = DataReadType.Upload;
                                                 SendCommand("we", DataReadType.Upload);
@@ -721,7 +718,7 @@ namespace HR_4P_Programmer
                                 // 100*3+2512 = 2812, written as "0AFC".
                                 UpdateString = ((IRLRNTOTALSIZE * LoadCount) + IRMEMSTART).ToString("X4");
 
-                                byteCount = Convert.ToInt16(UpdateString.Length / 2);
+                                byteCount = UpdateString.Length / 2;
                                 UpdateByte = com.HexToByte(UpdateString);
                                 SendCommand("IRR", DataReadType.RecallIR);
                             }
@@ -800,7 +797,7 @@ namespace HR_4P_Programmer
                                             // length, then the IR data. IRNameArray entries are
                                             // added as they are, so they must already be hex text.
                                             UpdateString = UpdateString + y.ToString("X2") + IRNameArray[LoadCount] + x.ToString("X2") + IRString;
-                                            byteCount = Convert.ToInt16(UpdateString.Length / 2);
+                                            byteCount = UpdateString.Length / 2;
                                             UpdateByte = com.HexToByte(UpdateString);
                                             rdType = DataReadType.StoreIR;
                                             SendCommand("IRW", DataReadType.StoreIR);
@@ -1002,7 +999,6 @@ namespace HR_4P_Programmer
                         }
                         break;
                     case DataReadType.Firmware:
-                        AlphaString = RxString;
                         AlphaString = RxString.Replace(" ", "");
                         byteCount = AlphaString.Length;
                         UpdateString = "";
@@ -1205,11 +1201,7 @@ namespace HR_4P_Programmer
                                 else
                                     btnInputStatus.Enabled = true;
 
-                                ExitFlag = ReceivedData[RDIO_RUNCFG];
-
                                 txtBoxFirmware.Text = ReceivedData[RDIO_FWVERHI].ToString()+ "."+ ReceivedData[RDIO_FWVERLO].ToString();
-                                // Byte 4 of the record is stored but then overwritten, so a valid
-                                // record always returns 1.
                                 ExitFlag = 1;
                             }
                             else
