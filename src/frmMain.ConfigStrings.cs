@@ -364,26 +364,26 @@ namespace HR_4P_Programmer
         /// </summary>
         private string ConvertUserStringToHex(string Input)
         {
-                int indexColor;
+                int position;
                 byte[] tempbyte;
                 string translateString;
                 string str, str2, str3, HexToPass;
-                string ConvertUserStringToHex;
-                ConvertUserStringToHex = "";
+                string SerialHex;
+                SerialHex = "";
                 translateString = "";
                 HexToPass = "";
                 while ((Input != "") && (Input != null))
                 {
-                    indexColor = Input.IndexOf(" - ");
-                    str = Input.Substring(0, indexColor + 3);
-                    // The command code is the label's index in strArray plus one, so the order of
-                    // strArray fixes the codes 01..05 that ConvertUserStringToText decodes. A
+                    position = Input.IndexOf(" - ");
+                    str = Input.Substring(0, position + 3);
+                    // The command code is the label's index in EntryLabels plus one, so the order of
+                    // EntryLabels fixes the codes 01..05 that ConvertUserStringToText decodes. A
                     // label that matches none of them adds no code, yet its fields are still
                     // appended below.
                     for (int i = 0; i < 5; i++)
                     {
                         // Get Command Code from Configuration String
-                        if (str == strArray[i])
+                        if (str == EntryLabels[i])
                         {
                             HexToPass = HexToPass + (i + 1).ToString("X2");
                             break;
@@ -405,10 +405,10 @@ namespace HR_4P_Programmer
                                 {
                                     // Only the first "<CR>" counts, and everything after it is
                                     // dropped.
-                                    indexColor = str2.IndexOf("<CR>");
-                                    if (indexColor >= 0)
+                                    position = str2.IndexOf("<CR>");
+                                    if (position >= 0)
                                     {
-                                        str3 = str2.Substring(0, indexColor) + char.ConvertFromUtf32(13); //Replace <CR> with Carriage Return  
+                                        str3 = str2.Substring(0, position) + char.ConvertFromUtf32(13); //Replace <CR> with Carriage Return  
                                     }
                                     else
                                     {
@@ -419,38 +419,38 @@ namespace HR_4P_Programmer
                                     // example, "AB&H0DC" becomes 4142 + 0D + 43 = "41420D43".
                                     while (str3 != "")
                                     {
-                                        indexColor = str3.IndexOf("&");
-                                        if (indexColor >= 0)
+                                        position = str3.IndexOf("&");
+                                        if (position >= 0)
                                         {
-                                            str = str3.Substring(indexColor + 1, 1);
+                                            str = str3.Substring(position + 1, 1);
                                             if ((str == "h") || (str == "H"))
                                             {
                                                 // The two characters after "&H" go into the output
                                                 // unchecked, so they must already be valid hex
                                                 // digits. The 4-character escape is then skipped.
-                                                str = str3.Substring(indexColor + 2, 2);
-                                                if (str3.Substring(0, indexColor) != "")
+                                                str = str3.Substring(position + 2, 2);
+                                                if (str3.Substring(0, position) != "")
                                                 {
-                                                    tempbyte = AE.GetBytes(str3.Substring(0, indexColor));
+                                                    tempbyte = AE.GetBytes(str3.Substring(0, position));
                                                     translateString = com.ByteToHex(tempbyte);
                                                     translateString = translateString.Replace(" ", "");
-                                                    ConvertUserStringToHex = ConvertUserStringToHex + translateString + str;
+                                                    SerialHex = SerialHex + translateString + str;
                                                 }
                                                 else
                                                 {
-                                                    ConvertUserStringToHex = ConvertUserStringToHex + str;
+                                                    SerialHex = SerialHex + str;
                                                 }
-                                                str3 = str3.Substring(indexColor + 4);
+                                                str3 = str3.Substring(position + 4);
                                             }
                                             else
                                             {
                                                 // A "&" that does not start an escape is encoded as
                                                 // a literal along with the text before it.
-                                                tempbyte = AE.GetBytes(str3.Substring(0, indexColor + 1));
+                                                tempbyte = AE.GetBytes(str3.Substring(0, position + 1));
                                                 translateString = com.ByteToHex(tempbyte);
                                                 translateString = translateString.Replace(" ", "");
-                                                ConvertUserStringToHex = ConvertUserStringToHex + translateString;
-                                                str3 = str3.Substring(indexColor + 1);
+                                                SerialHex = SerialHex + translateString;
+                                                str3 = str3.Substring(position + 1);
                                             }
                                         }
                                         else
@@ -458,7 +458,7 @@ namespace HR_4P_Programmer
                                             tempbyte = AE.GetBytes(str3);
                                             str3 = com.ByteToHex(tempbyte);
                                             str3 = str3.Replace(" ", "");
-                                            ConvertUserStringToHex = ConvertUserStringToHex + str3;
+                                            SerialHex = SerialHex + str3;
                                             str3 = "";
                                         }
                                     }
@@ -467,8 +467,8 @@ namespace HR_4P_Programmer
                                     // "41420D43". The count wraps the two-digit field past 255
                                     // bytes, and the whole-string limit is checked later in
                                     // btnUpload_Click.
-                                    HexToPass = HexToPass + (ConvertUserStringToHex.Length / 2).ToString("X2") + ConvertUserStringToHex;
-                                    ConvertUserStringToHex = "";
+                                    HexToPass = HexToPass + (SerialHex.Length / 2).ToString("X2") + SerialHex;
+                                    SerialHex = "";
                                 }
                                 else
                                 {
@@ -480,8 +480,8 @@ namespace HR_4P_Programmer
                                 }
                                 break;
                             case " IR - ":
-                                indexColor = str2.IndexOf(",");
-                                str3 = str2.Substring(0, indexColor);
+                                position = str2.IndexOf(",");
+                                str3 = str2.Substring(0, position);
                                 // A protocol field of "-1" is the text produced when no protocol
                                 // was selected (SelectedIndex -1 in ConfigAdd_Click). It encodes
                                 // in the short layout with all three bytes zero, length 03.
@@ -501,14 +501,14 @@ namespace HR_4P_Programmer
                                         if (currentFirmware < SUPPORTED_FW_VERSION)
                                         {
                                             HexToPass = HexToPass + 3.ToString("X2") + System.Convert.ToInt16(str3).ToString("X2");
-                                            str2 = str2.Substring(indexColor + 1);
+                                            str2 = str2.Substring(position + 1);
                                         }
                                         else
                                         {
                                             HexToPass = HexToPass + 5.ToString("X2") + System.Convert.ToInt16(str3).ToString("X2");
-                                            str2 = str2.Substring(indexColor + 1);
-                                            indexColor = str2.IndexOf(",");
-                                            str3 = str2.Substring(0, indexColor);
+                                            str2 = str2.Substring(position + 1);
+                                            position = str2.IndexOf(",");
+                                            str3 = str2.Substring(0, position);
                                             // Each numeric field is normalized to one byte. Two
                                             // characters are taken as hex as they stand. One
                                             // character is parsed as decimal and padded, so "7"
@@ -527,9 +527,9 @@ namespace HR_4P_Programmer
                                                 HexToPass = HexToPass + "00";
                                             }
 
-                                            str2 = str2.Substring(indexColor + 1);
-                                            indexColor = str2.IndexOf(",");
-                                            str3 = str2.Substring(0, indexColor);
+                                            str2 = str2.Substring(position + 1);
+                                            position = str2.IndexOf(",");
+                                            str3 = str2.Substring(0, position);
                                             if (str3.Length == 2)
                                             {
                                                 HexToPass = HexToPass + str3;
@@ -543,7 +543,7 @@ namespace HR_4P_Programmer
                                                 HexToPass = HexToPass + "00";
                                             }
 
-                                            str2 = str2.Substring(indexColor + 1);
+                                            str2 = str2.Substring(position + 1);
                                         }
                                     }
                                     else if ((str3 == "6") || (str3 == "7"))
@@ -551,9 +551,9 @@ namespace HR_4P_Programmer
                                         // Protocols 6 and 7 carry a high address byte before the
                                         // address, so their length byte is 04.
                                         HexToPass = HexToPass + 4.ToString("X2") + System.Convert.ToInt16(str3).ToString("X2");
-                                        str2 = str2.Substring(indexColor + 1);
-                                        indexColor = str2.IndexOf(",");
-                                        str3 = str2.Substring(0, indexColor);
+                                        str2 = str2.Substring(position + 1);
+                                        position = str2.IndexOf(",");
+                                        str3 = str2.Substring(0, position);
                                         if (str3.Length == 2)
                                         {
                                             HexToPass = HexToPass + str3;
@@ -567,23 +567,23 @@ namespace HR_4P_Programmer
                                             HexToPass = HexToPass + "00";
                                         }
 
-                                        str2 = str2.Substring(indexColor + 1);
+                                        str2 = str2.Substring(position + 1);
                                     }
                                     else
                                     {
                                         // Protocols 0-4, and any other value, use the short form:
                                         // length 03, protocol, address and command.
                                         HexToPass = HexToPass + 3.ToString("X2") + System.Convert.ToInt16(str3).ToString("X2");
-                                        str2 = str2.Substring(indexColor + 1);
+                                        str2 = str2.Substring(position + 1);
                                     }
                                     // This is the common tail: the address field, then the command
                                     // field, which takes whatever text follows the last comma.
-                                    indexColor = str2.IndexOf(",");
-                                    str3 = str2.Substring(0, indexColor);
+                                    position = str2.IndexOf(",");
+                                    str3 = str2.Substring(0, position);
                                     if (str3.Length == 2)
                                     {
                                         HexToPass = HexToPass + str3;
-                                        str2 = str2.Substring(indexColor + 1);
+                                        str2 = str2.Substring(position + 1);
                                         if (str2.Length == 2)
                                         {
                                             HexToPass = HexToPass + str2;
@@ -601,7 +601,7 @@ namespace HR_4P_Programmer
                                     else if (str3.Length == 1)
                                     {
                                         HexToPass = HexToPass + System.Convert.ToInt16(str3).ToString("X2");
-                                        str2 = str2.Substring(indexColor + 1);
+                                        str2 = str2.Substring(position + 1);
                                         if (str2.Length == 2)
                                         {
                                             HexToPass = HexToPass + str2;
@@ -628,14 +628,14 @@ namespace HR_4P_Programmer
                                 // decimal. For example, "01:30:05" becomes "03" "01" "1E" "05". A
                                 // value over 255 overflows the two-digit field.
                                 HexToPass = HexToPass + 3.ToString("X2");
-                                indexColor = str2.IndexOf(":");
-                                str3 = str2.Substring(0, indexColor);
+                                position = str2.IndexOf(":");
+                                str3 = str2.Substring(0, position);
                                 HexToPass = HexToPass + System.Convert.ToInt16(str3).ToString("X2");
-                                str2 = str2.Substring(indexColor + 1);
-                                indexColor = str2.IndexOf(":");
-                                str3 = str2.Substring(0, indexColor);
+                                str2 = str2.Substring(position + 1);
+                                position = str2.IndexOf(":");
+                                str3 = str2.Substring(0, position);
                                 HexToPass = HexToPass + System.Convert.ToInt16(str3).ToString("X2");
-                                str3 = str2.Substring(indexColor + 1);
+                                str3 = str2.Substring(position + 1);
                                 HexToPass = HexToPass + System.Convert.ToInt16(str3).ToString("X2");
                                 break;
                             case " Output - ":
@@ -644,18 +644,18 @@ namespace HR_4P_Programmer
                                 // The state byte is 01 only for the exact text "On".
                                 if (str2.IndexOf("Output") >= 0)
                                 {
-                                    indexColor = str2.IndexOf(" ");
-                                    str3 = str2.Substring(indexColor + 1);
-                                    indexColor = str3.IndexOf(" ");
-                                    str2 = str3.Substring(0, indexColor);
+                                    position = str2.IndexOf(" ");
+                                    str3 = str2.Substring(position + 1);
+                                    position = str3.IndexOf(" ");
+                                    str2 = str3.Substring(0, position);
                                     HexToPass = HexToPass + 2.ToString("X2") + System.Convert.ToInt16(str2).ToString("X2");
-                                    str2 = str3.Substring(indexColor + 1);
+                                    str2 = str3.Substring(position + 1);
                                 }
                                 else
                                 {
-                                    indexColor = str2.IndexOf(" ");
+                                    position = str2.IndexOf(" ");
                                     HexToPass = HexToPass + 2.ToString("X2") + 5.ToString("X2");
-                                    str2 = str2.Substring(indexColor + 1);
+                                    str2 = str2.Substring(position + 1);
                                 }
                                 if (str2 == "On")
                                 {
@@ -671,27 +671,27 @@ namespace HR_4P_Programmer
                                 // and off time, each as a decimal byte.
                                 if (str2.IndexOf("Output") >= 0)
                                 {
-                                    indexColor = str2.IndexOf(" ");
-                                    str3 = str2.Substring(indexColor + 1);
-                                    indexColor = str3.IndexOf(",");
-                                    str2 = str3.Substring(0, indexColor);
+                                    position = str2.IndexOf(" ");
+                                    str3 = str2.Substring(position + 1);
+                                    position = str3.IndexOf(",");
+                                    str2 = str3.Substring(0, position);
                                     HexToPass = HexToPass + 4.ToString("X2") + System.Convert.ToInt16(str2).ToString("X2");
-                                    str3 = str3.Substring(indexColor + 1);
+                                    str3 = str3.Substring(position + 1);
                                 }
                                 else
                                 {
-                                    indexColor = str2.IndexOf(",");
+                                    position = str2.IndexOf(",");
                                     HexToPass = HexToPass + 4.ToString("X2") + 5.ToString("X2");
-                                    str3 = str2.Substring(indexColor + 1);
+                                    str3 = str2.Substring(position + 1);
                                 }
-                                indexColor = str3.IndexOf(",");
-                                str2 = str3.Substring(0, indexColor);
+                                position = str3.IndexOf(",");
+                                str2 = str3.Substring(0, position);
                                 HexToPass = HexToPass + System.Convert.ToInt16(str2).ToString("X2");
-                                str3 = str3.Substring(indexColor + 1);
-                                indexColor = str3.IndexOf(",");
-                                str2 = str3.Substring(0, indexColor);
+                                str3 = str3.Substring(position + 1);
+                                position = str3.IndexOf(",");
+                                str2 = str3.Substring(0, position);
                                 HexToPass = HexToPass + System.Convert.ToInt16(str2).ToString("X2");
-                                str3 = str3.Substring(indexColor + 1);
+                                str3 = str3.Substring(position + 1);
                                 HexToPass = HexToPass + System.Convert.ToInt16(str3).ToString("X2");
                                 break;
                             default:

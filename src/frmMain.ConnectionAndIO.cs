@@ -182,7 +182,7 @@ namespace HR_4P_Programmer
         //IR Functions
         private int Display_IR_Info(string Input)
         {
-            int y;
+            int line_end;
             int string_count = 0;
             string str;
             byte p;
@@ -194,13 +194,13 @@ namespace HR_4P_Programmer
 
             while (!string.IsNullOrEmpty(Input))
             {
-                y = Input.IndexOf("0D0A");
+                line_end = Input.IndexOf("0D0A");
                 // A terminator at position 0 (an empty line) or no terminator at all ends parsing.
                 // The rest of the input is dropped rather than scanned again.
-                if (y > 0)
+                if (line_end > 0)
                 {
-                    str = Input.Substring(0, y);
-                    Input = Input.Substring(y + 4);
+                    str = Input.Substring(0, line_end);
+                    Input = Input.Substring(line_end + 4);
                     string_count++;
                     // Only the first line carries IR data. Any later lines are split off and
                     // ignored, and success stays as the first line left it.
@@ -209,9 +209,9 @@ namespace HR_4P_Programmer
                         //Read IR Info
                         case 1:
                             var ByteArray = com.HexToByte(str);
-                            // y == RDIR_SIZE requires exactly two bytes (four hex characters):
+                            // line_end == RDIR_SIZE requires exactly two bytes (four hex characters):
                             // the firmware signature and one IR flags byte.
-                            if (ByteArray[RDIR_SIG] == FIRMWARESIGNATURE && y == RDIR_SIZE)
+                            if (ByteArray[RDIR_SIG] == FIRMWARESIGNATURE && line_end == RDIR_SIZE)
                             {
                                 // Bit 1 of the flags byte selects output (send) against input
                                 // (learn). The send mode selector is shown only when the firmware
@@ -316,12 +316,12 @@ namespace HR_4P_Programmer
 
         /// <summary>
         /// Parses the reply to the serial/IO configuration read. It expects an eight-byte first
-        /// line, so y == RDIS_SIZE, and applies the bytes in this order: serial settings, character delay,
-        /// repeater state, I/O config, RTS/CTS config, test switch.
+        /// line, so line_end == RDIS_SIZE, and applies the bytes in this order: serial settings,
+        /// character delay, repeater state, I/O config, RTS/CTS config, test switch.
         /// </summary>
         private int Display_IS_Info(string Input)
         {
-            int y;
+            int line_end;
             int string_count = 0;
             string str;
             byte p;
@@ -332,18 +332,18 @@ namespace HR_4P_Programmer
 
             while (!string.IsNullOrEmpty(Input))
             {
-                y = Input.IndexOf("0D0A");
-                if (y > 0)
+                line_end = Input.IndexOf("0D0A");
+                if (line_end > 0)
                 {
-                    str = Input.Substring(0, y);
-                    Input = Input.Substring(y + 4);
+                    str = Input.Substring(0, line_end);
+                    Input = Input.Substring(line_end + 4);
                     string_count++;
                     switch (string_count)
                     {
                         case 1:
                             ByteArray = com.HexToByte(str);
                             p = ByteArray[RDIS_SIG];
-                            if (p == FIRMWARESIGNATURE && y == RDIS_SIZE)
+                            if (p == FIRMWARESIGNATURE && line_end == RDIS_SIZE)
                             {
                                 // Serial Configuration
                                 p = (byte)(ByteArray[RDIS_BAUD] & 0xF);

@@ -3048,7 +3048,7 @@ namespace HR_4P_Programmer
         private string[] IRNameArray = new string[IRMEMLOCATIONS];
         private string[] IRStringArray = new string[IRMEMLOCATIONS];
         private int prevFunctionIndex = -1;
-        private string[] strArray = { " Serial - ", " IR - ", " Delay - ", " Output - ", " Pulse - " };
+        private string[] EntryLabels = { " Serial - ", " IR - ", " Delay - ", " Output - ", " Pulse - " };
         private string[] StartupList = new string[USERSTR_COUNT];
         private string[] IRList = new string[IRMEMLOCATIONS];
     }

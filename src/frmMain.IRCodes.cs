@@ -637,7 +637,7 @@ namespace HR_4P_Programmer
 		}
 		private void btnIRLearnSend_Click(object sender, EventArgs e)
 		{
-			int tmpnum;
+			int protocol;
 			if (ConnectionReady())
 			{
 				if (radBtnIRInput.Checked == true)
@@ -652,43 +652,43 @@ namespace HR_4P_Programmer
 				{
 					if (cboIRRecall.Text == "Test IR Code")
 					{
-						tmpnum = cboIRProtocol.SelectedIndex;
+						protocol = cboIRProtocol.SelectedIndex;
 						// Samsung on older firmware sends a single-byte address and no mode. Newer
 						// firmware joins the high and low bytes and adds the mode.
-						if (tmpnum == (int)IRProtocol.Samsung)
+						if (protocol == (int)IRProtocol.Samsung)
 						{
 							if (currentFirmware < SUPPORTED_FW_VERSION)
 							{
 								// Address and command are sent as decimal text, comma separated.
 								// For example, "1F" is sent as "31".
-								UpdateString = tmpnum + "," + Convert.ToUInt16(txtBoxTestIRAddress.Text, 16).ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
+								UpdateString = protocol + "," + Convert.ToUInt16(txtBoxTestIRAddress.Text, 16).ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
 							}
 							else
 							{
 								// The high byte digits come first. For example, "12" + "34" gives
 								// 0x1234, which is sent as "4660".
-								ushort tmpIR = Convert.ToUInt16(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text, 16);
-								UpdateString = tmpnum + "," + tmpIR.ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString() + "," + cboIRMode.SelectedIndex.ToString();
+								ushort address = Convert.ToUInt16(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text, 16);
+								UpdateString = protocol + "," + address.ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString() + "," + cboIRMode.SelectedIndex.ToString();
 							}
 						}
-						else if (tmpnum == (int)IRProtocol.Sony || tmpnum == (int)IRProtocol.Philips)
+						else if (protocol == (int)IRProtocol.Sony || protocol == (int)IRProtocol.Philips)
 						{
-							ushort tmpIR = Convert.ToUInt16(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text, 16);
-							UpdateString = tmpnum + "," + tmpIR.ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
+							ushort address = Convert.ToUInt16(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text, 16);
+							UpdateString = protocol + "," + address.ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
 						}
 						else
 						{
-							UpdateString = tmpnum + "," + Convert.ToUInt16(txtBoxTestIRAddress.Text, 16).ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
+							UpdateString = protocol + "," + Convert.ToUInt16(txtBoxTestIRAddress.Text, 16).ToString() + "," + Convert.ToUInt16(txtBoxTestIRCommand.Text, 16).ToString();
 						}
 						if (UpdateString != "")
 						{
 							statusStrip.BackColor = Control.DefaultBackColor;
 							statusStripMessageArea.Text = "Sending Test IR";
-							if (tmpnum == (int)IRProtocol.Samsung)
+							if (protocol == (int)IRProtocol.Samsung)
 							{
 								rtbIRCommand.AppendText(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text + txtBoxTestIRCommand.Text + cboIRMode.SelectedIndex.ToString());
 							}
-							else if (tmpnum == (int)IRProtocol.Sony)
+							else if (protocol == (int)IRProtocol.Sony)
 							{
 								rtbIRCommand.AppendText(txtBoxTestExtIRAddress.Text + txtBoxTestIRAddress.Text + txtBoxTestIRCommand.Text);
 							}

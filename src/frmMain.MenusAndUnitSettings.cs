@@ -141,9 +141,9 @@ namespace HR_4P_Programmer
 
         private void mnuItemReset_Click(object sender, EventArgs e)
         {
-            DialogResult result3 = MessageBox.Show("Are you sure you want to Reset the GALVARO-4P?", "Reset GALVARO-4P Unit", MessageBoxButtons.YesNo);
+            DialogResult result = MessageBox.Show("Are you sure you want to Reset the GALVARO-4P?", "Reset GALVARO-4P Unit", MessageBoxButtons.YesNo);
 
-            if (result3 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
 
                 statusStrip.BackColor = SystemColors.Control;
@@ -342,13 +342,13 @@ namespace HR_4P_Programmer
 
         private void UpdateCTSStatus(string Input)
         {
-            int i1 = Input.IndexOf("CTS");
+            int tagIndex = Input.IndexOf("CTS");
 
-            if (i1 >= 0)
+            if (tagIndex >= 0)
             {
                 // Takes the single character after "CTS" in the reply, for example "CTS1" gives
                 // "1". This throws if the reply ends right after the tag.
-                Input = Input.Substring((i1 + 3), 1);
+                Input = Input.Substring((tagIndex + 3), 1);
                 if (Input == "1")
                     picBoxCTS.Image = Properties.Resources.LED_ON1;
                 else
@@ -359,12 +359,12 @@ namespace HR_4P_Programmer
 
         private void UpdateRTSStatus(string Input)
         {
-            int i1 = Input.IndexOf("RTS");
+            int tagIndex = Input.IndexOf("RTS");
 
-            if (i1 >= 0)
+            if (tagIndex >= 0)
             {
                 // Same parsing as for CTS. The reply value overrides the local toggle state.
-                Input = Input.Substring((i1 + 3), 1);
+                Input = Input.Substring((tagIndex + 3), 1);
                 if (Input == "1")
                 {
                     RTS_State = true;
@@ -849,10 +849,10 @@ namespace HR_4P_Programmer
 
         private void Check_firmware_compatibility(string Input)
         {
-            int CounterX;
-            int CounterY;
+            int line_end;
+            int string_count;
 
-            CounterY = 0;
+            string_count = 0;
             // The input is a hex dump of the reply. Lines are split on "0D0A", which is CR LF in
             // hex. Only the first line is examined.
             Input = Input.Replace(" ", "");
@@ -861,17 +861,17 @@ namespace HR_4P_Programmer
 
             while (Input != "")
             {
-                CounterX = Input.IndexOf("0D0A");
+                line_end = Input.IndexOf("0D0A");
 
-                // This requires CounterX > 0, so a reply that starts with CR LF, or has no CR LF
+                // This requires line_end > 0, so a reply that starts with CR LF, or has no CR LF
                 // at all, ends parsing without changing the flag.
-                if (CounterX > 0)
+                if (line_end > 0)
                 {
-                    string CompareValue = Input.Substring(0, CounterX);
-                    Input = Input.Substring(CounterX + 4);
-                    CounterY++;
+                    string CompareValue = Input.Substring(0, line_end);
+                    Input = Input.Substring(line_end + 4);
+                    string_count++;
 
-                    switch (CounterY)
+                    switch (string_count)
                     {
                         case 1:
                             {
@@ -879,7 +879,7 @@ namespace HR_4P_Programmer
                                 // The first line must start with the signature byte and be exactly
                                 // RDIO_SIZE hex characters long. Otherwise the connection is
                                 // rejected.
-                                if ((TestFWCompare[RDIO_SIG] == FIRMWARESIGNATURE) && (CounterX == RDIO_SIZE))
+                                if ((TestFWCompare[RDIO_SIG] == FIRMWARESIGNATURE) && (line_end == RDIO_SIZE))
                                 {
                                     ConnectedOkFlag = true;
 
@@ -931,7 +931,7 @@ namespace HR_4P_Programmer
         {
             // The radio button's Tag carries the mode code that is appended to the "CL" + line
             // number command.
-            String TempString = ((RadioButton)sender).Tag.ToString();
+            String ModeCode = ((RadioButton)sender).Tag.ToString();
 
             // Firmware older than SUPPORTED_FW_VERSION has no per-line command, so the whole I/O
             // configuration is reprogrammed instead.
@@ -944,14 +944,14 @@ namespace HR_4P_Programmer
             else
             {
                 rdType = DataReadType.Config;
-                UpdateString = "CL1" + TempString;
+                UpdateString = "CL1" + ModeCode;
                 SendSerialData(UpdateString, DataType.Text);
             }
         }
 
         private void ConfigureIOLine2_Click(object sender, EventArgs e)
         {
-            String TempString = ((RadioButton)sender).Tag.ToString();
+            String ModeCode = ((RadioButton)sender).Tag.ToString();
 
             if (currentFirmware < SUPPORTED_FW_VERSION)
             {
@@ -962,14 +962,14 @@ namespace HR_4P_Programmer
             else
             {
                 rdType = DataReadType.Config;
-                UpdateString = "CL2" + TempString;
+                UpdateString = "CL2" + ModeCode;
                 SendSerialData(UpdateString, DataType.Text);
             }
         }
 
         private void ConfigureIOLine3_Click(object sender, EventArgs e)
         {
-            String TempString = ((RadioButton)sender).Tag.ToString();
+            String ModeCode = ((RadioButton)sender).Tag.ToString();
 
             if (currentFirmware < SUPPORTED_FW_VERSION)
             {
@@ -980,14 +980,14 @@ namespace HR_4P_Programmer
             else
             {
                 rdType = DataReadType.Config;
-                UpdateString = "CL3" + TempString;
+                UpdateString = "CL3" + ModeCode;
                 SendSerialData(UpdateString, DataType.Text);
             }
         }
 
         private void ConfigureIOLine4_Click(object sender, EventArgs e)
         {
-            String TempString = ((RadioButton)sender).Tag.ToString();
+            String ModeCode = ((RadioButton)sender).Tag.ToString();
 
             if (currentFirmware < SUPPORTED_FW_VERSION)
             {
@@ -998,7 +998,7 @@ namespace HR_4P_Programmer
             else
             {
                 rdType = DataReadType.Config;
-                UpdateString = "CL4" + TempString;
+                UpdateString = "CL4" + ModeCode;
                 SendSerialData(UpdateString, DataType.Text);
             }
         }

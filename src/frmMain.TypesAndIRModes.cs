@@ -12,7 +12,7 @@ namespace HR_4P_Programmer
             Config,                     // Config command
             IO_Info,                    // IO command for the device
             IR,                         // IR (Infrared)
-            IS,                         // IS (Input Statis)
+            IS,                         // IS (serial settings)
             InputStatus,                // Current Status of IO Pins
             Download,
             FactoryDefault,             // Factory Default

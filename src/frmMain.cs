@@ -1159,31 +1159,31 @@ namespace HR_4P_Programmer
         /// </summary>
         private int Display_IO_Info(string Input)
         {
-            int y;
-            int ByteCount = 0;
+            int line_end;
+            int string_count = 0;
             string TempString;
-            int ExitFlag = 0;
+            int success = 0;
             Input = Input.Replace(" ", "");
             
             while (Input != "")
             {
-                y = Input.IndexOf("0D0A");
+                line_end = Input.IndexOf("0D0A");
                 // A separator at position 0 means an empty record. Parsing stops there, the same
                 // as when no separator is found.
-                if (y > 0)
+                if (line_end > 0)
                 {
-                    TempString = Input.Substring(0, y);
-                    Input = Input.Substring(y + 4);
-                    ByteCount++;
+                    TempString = Input.Substring(0, line_end);
+                    Input = Input.Substring(line_end + 4);
+                    string_count++;
 
-                    switch (ByteCount)
+                    switch (string_count)
                     {
                         case 1:
                             byte[] ReceivedData = com.HexToByte(TempString);
-                            // y is the record's length in hex characters, so RDIO_SIZE is measured
-                            // in hex digits and not bytes. The signature byte guards against a
-                            // reply from a different kind of unit.
-                            if (ReceivedData[RDIO_SIG] == FIRMWARESIGNATURE && y == RDIO_SIZE)
+                            // line_end is the record's length in hex characters, so RDIO_SIZE is
+                            // measured in hex digits and not bytes. The signature byte guards
+                            // against a reply from a different kind of unit.
+                            if (ReceivedData[RDIO_SIG] == FIRMWARESIGNATURE && line_end == RDIO_SIZE)
                             {
                                 // The unit address is shown with at least two digits, for example
                                 // 5 shows as "05".
@@ -1202,7 +1202,7 @@ namespace HR_4P_Programmer
                                     btnInputStatus.Enabled = true;
 
                                 txtBoxFirmware.Text = ReceivedData[RDIO_FWVERHI].ToString()+ "."+ ReceivedData[RDIO_FWVERLO].ToString();
-                                ExitFlag = 1;
+                                success = 1;
                             }
                             else
                             {
@@ -1218,7 +1218,7 @@ namespace HR_4P_Programmer
                 else
                     Input = "";
             }
-            return ExitFlag;
+            return success;
         }
 
         #endregion
