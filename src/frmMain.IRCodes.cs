@@ -22,16 +22,16 @@ namespace HR_4P_Programmer
                 {
                 	case "Communications":
                 	case "Configuration":
-						rdType =  frmMain.DataReadType.IS;
-						SendCommand("RDIS",  frmMain.DataReadType.IS);
+						rdType = DataReadType.IS;
+						SendCommand("RDIS", DataReadType.IS);
 						break;
 					case "I/O Control":
-						rdType =  frmMain.DataReadType.IO_Info;
-						SendCommand("RDIO",  frmMain.DataReadType.IO_Info);
+						rdType = DataReadType.IO_Info;
+						SendCommand("RDIO", DataReadType.IO_Info);
 						break;
 					case "IR":
-						rdType =  frmMain.DataReadType.IR;
-						SendCommand("RDIR",  frmMain.DataReadType.IR);
+						rdType = DataReadType.IR;
+						SendCommand("RDIR", DataReadType.IR);
 						break;
 					default:
 						Global_Var.RxDataDelay = false;
@@ -77,9 +77,9 @@ namespace HR_4P_Programmer
 						byteCount = UpdateString.Length / 2;
 						UpdateByte = com.HexToByte(UpdateString);
 						ResetFlags();
-						rdType = frmMain.DataReadType.Upload;
+						rdType = DataReadType.Upload;
 						Global_Var.RxDataDelay = false;
-						SendCommand("we",  frmMain.DataReadType.Upload);
+						SendCommand("we", DataReadType.Upload);
 						ShowOneMoment();
 					}
 					else
@@ -111,8 +111,8 @@ namespace HR_4P_Programmer
 				UpdateString = (USERSTRMEMSTART + prevFunctionIndex * USERSTR_MAXSIZE).ToString("X4");
 				byteCount = UpdateString.Length / 2;
 				UpdateByte = com.HexToByte(UpdateString);
-				rdType = frmMain.DataReadType.Download;
-				SendCommand("re",  frmMain.DataReadType.Download);
+				rdType = DataReadType.Download;
+				SendCommand("re", DataReadType.Download);
 				ShowOneMoment();
 			}
 		}
@@ -398,8 +398,8 @@ namespace HR_4P_Programmer
 						byteCount = UpdateString.Length / 2;
 						UpdateByte = com.HexToByte(UpdateString);
 						ResetFlags();
-						rdType = frmMain.DataReadType.StoreIR;
-						SendCommand("IRW",  frmMain.DataReadType.StoreIR);
+						rdType = DataReadType.StoreIR;
+						SendCommand("IRW", DataReadType.StoreIR);
 						ShowOneMoment();
 					}
 					else
@@ -442,8 +442,8 @@ namespace HR_4P_Programmer
 					byteCount = UpdateString.Length / 2;
 					UpdateByte = com.HexToByte(UpdateString);
 					ResetFlags();
-					rdType = frmMain.DataReadType.StoreIR;
-					SendCommand("IRW",  frmMain.DataReadType.StoreIR);
+					rdType = DataReadType.StoreIR;
+					SendCommand("IRW", DataReadType.StoreIR);
 				}
 				else
 				{
@@ -476,8 +476,8 @@ namespace HR_4P_Programmer
 					byteCount = UpdateString.Length / 2;
 					UpdateByte = com.HexToByte(UpdateString);
 					ResetFlags();
-					rdType = frmMain.DataReadType.RecallIR;
-					SendCommand("IRR",  frmMain.DataReadType.RecallIR);
+					rdType = DataReadType.RecallIR;
+					SendCommand("IRR", DataReadType.RecallIR);
 					ShowOneMoment();
 				}
 			}
@@ -493,8 +493,8 @@ namespace HR_4P_Programmer
 				byteCount = UpdateString.Length / 2;
 				UpdateByte = com.HexToByte(UpdateString);
 				ResetFlags();
-				rdType = frmMain.DataReadType.RecallIR;
-				SendCommand("IRR",  frmMain.DataReadType.RecallIR);
+				rdType = DataReadType.RecallIR;
+				SendCommand("IRR", DataReadType.RecallIR);
 			}
 		}
 		/// <summary>
@@ -645,8 +645,8 @@ namespace HR_4P_Programmer
 					ResetFlags();
 					ConnectedOkFlag = false;
 					Cursor.Current = Cursors.WaitCursor;
-					rdType = frmMain.DataReadType.LearnIR;
-					SendCommand("IRL",  frmMain.DataReadType.LearnIR);
+					rdType = DataReadType.LearnIR;
+					SendCommand("IRL", DataReadType.LearnIR);
 				}
 				else
 				{
@@ -698,10 +698,10 @@ namespace HR_4P_Programmer
 							}
 							rtbIRCommand.AppendText("\r\n");
 							ResetFlags();
-							rdType = frmMain.DataReadType.SendIR;
+							rdType = DataReadType.SendIR;
 							// No reply is awaited here. The flags are reset and the status is
 							// cleared straight after sending.
-							SendCommand("IRS" + UpdateString,  frmMain.DataReadType.SendIR);
+							SendCommand("IRS" + UpdateString, DataReadType.SendIR);
 							ConnectedOkFlag = true;
 							ResetFlags();
 							statusStrip.BackColor = Control.DefaultBackColor;
@@ -718,8 +718,8 @@ namespace HR_4P_Programmer
 							// 1-based, followed by the chosen send mode.
 							UpdateString = "9," + (cboIRRecall.SelectedIndex + 1).ToString() + "," + cboIRModeSend.SelectedIndex.ToString();
 							ResetFlags();
-							rdType = frmMain.DataReadType.SendIR;
-							SendCommand("IRS" + UpdateString,  frmMain.DataReadType.SendIR);
+							rdType = DataReadType.SendIR;
+							SendCommand("IRS" + UpdateString, DataReadType.SendIR);
 							ConnectedOkFlag = true;
 							ResetFlags();
 							statusStrip.BackColor = Control.DefaultBackColor;
